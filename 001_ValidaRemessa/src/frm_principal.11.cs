@@ -175,7 +175,7 @@ namespace ValidaRemessa
             var c01 = new string[] { "Código do registro", "1", "1", "E", "B", "Esperado: B" };
             var c02 = new string[] { "Identificação do cliente na Empresa", "2", "26", "A" };
             var c03 = new string[] { "Agência para débito", "27", "30", "N" };
-            var c04 = new string[] { "Identificação do cliente no Banco", "31", "42", "A" };
+            var c04 = new string[] { "Identificação do cliente no Banco", "31", "44", "A" };
             var c05 = new string[] { "Data da opção - movimento", "45", "52", "N" };
             // Columns 53 to 149 are 97 characters, so the literal holds 97 spaces.
             var c06 = new string[] { "Filler", "53", "149", "E", "                                                                                                 ", "Esperado: 97 espaços em branco" };
@@ -211,7 +211,7 @@ namespace ValidaRemessa
             var c01 = new string[] { "Código do registro", "1", "1", "E", "B", "Esperado: B" };
             var c02 = new string[] { "Identificação do cliente na Empresa", "2", "26", "A" };
             var c03 = new string[] { "Agência para débito", "27", "30", "N" };
-            var c04 = new string[] { "Identificação do cliente no Banco", "31", "42", "A" };
+            var c04 = new string[] { "Identificação do cliente no Banco", "31", "44", "A" };
             var c05 = new string[] { "Data da opção - movimento", "45", "52", "N" };
             var c06 = new string[] { "Filler", "53", "149", "E", "                                                                                                 ", "Esperado: 97 espaços em branco" };
             var c07 = new string[] { "Código do movimento", "150", "150", "N" };

@@ -569,7 +569,7 @@ namespace ValidaRemessa
             string[] Registro_DATA_PROC_ARQ = { "Data de Processamento do Arquivo", "39", "46", "N" };
             // This filler ends at position 150, so the final character is checked as part of the
             // blank area rather than as a numeric code.
-            string[] Registro_FILLER = { "Reservado para o futuro (filler)", "47", "150", "E", "                                                                                                                       ", "Esperado: 119 espaços em branco" };
+            string[] Registro_FILLER = { "Reservado para o futuro (filler)", "47", "150", "E", "                                                                                                        ", "Esperado: 104 espaços em branco" };
 
             tabela.Rows.Add(validaCampos(Registrotipo_de_Registro, linha));
             tabela.Rows.Add(validaCampos(Registro_NSA_BCO_EMP, linha));
@@ -607,7 +607,7 @@ namespace ValidaRemessa
             string[] Registro_QTD_REG = { "Total de Registros do Arquivo", "16", "21", "N" };
             string[] Registro_VALOR_DEB_ARQ  = { "Valor Total do Arquivo", "22", "38", "N" };
             string[] Registro_DATA_PROC_ARQ = { "Data de Processamento do Arquivo", "39", "46", "N" };
-            string[] Registro_FILLER = { "Reservado para o futuro (filler)", "47", "150", "E", "                                                                                                                       ", "Esperado: 119 espaços em branco" };
+            string[] Registro_FILLER = { "Reservado para o futuro (filler)", "47", "150", "E", "                                                                                                        ", "Esperado: 104 espaços em branco" };
 
             errosEncontrados += contaErros(Registrotipo_de_Registro, linha);
             errosEncontrados += contaErros(Registro_NSA_BCO_EMP, linha);

@@ -335,10 +335,6 @@ namespace ValidaRemessa
             string[] banco = { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
             os.Rows.Add(validaCampos(banco, linha));
 
-            //Código do Banco na Compensação
-            string[] loteServico = { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
-            os.Rows.Add(validaCampos(loteServico, linha));
-
             //Lote de Serviço
             string[] tipoRegistro = { "Lote de Serviço", "4", "7", "E", "9999", "Esperado: 9999" };
             os.Rows.Add(validaCampos(tipoRegistro, linha));
@@ -389,10 +385,6 @@ namespace ValidaRemessa
             int erros = 0;
 
             string[] dados;
-
-            //Código do Banco na Compensação
-            dados = new string[] { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
-            erros += contaErros(dados, linha);
 
             //Código do Banco na Compensação
             dados = new string[] { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };

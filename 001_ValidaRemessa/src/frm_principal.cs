@@ -2,12 +2,384 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ValidaRemessa
 {
     public partial class frm_principal : Form
     {
+        private System.ComponentModel.IContainer components;
+        private Panel pnl_top;
+        private Label lbl_titulo;
+        private PictureBox img_ajuda;
+        private PictureBox img_topo;
+        private ToolTip tooltip_generico_txt_box;
+        private Panel pnl_corpo;
+        private GroupBox gbox_linha;
+        private Label txt_versao_layout;
+        private Label lbl_versao_layout;
+        private DataGridView analiseLinhaGrid;
+        private Label lbl_tam_linha_apur;
+        private Label txt_num_linha;
+        private Label txt_tam_linha_apur;
+        private Label lbl_num_linha;
+        private Label lbl_tp_reg_linha;
+        private Label txt_status_linha;
+        private Label txt_tp_reg;
+        private Label lbl_status_linha;
+        private GroupBox gbox_arquivo;
+        private DataGridView gridView;
+        private Button btn_procura_arquivo;
+        private Panel pnl_aprovado;
+        private Label lbl_msg_aprovada;
+        private PictureBox pictureBox1;
+        private TextBox txtbox_caminho_arquivo;
+        private Label lbl_qnt_linhas;
+        private Panel pnl_reprovado;
+        private Label label1;
+        private PictureBox pictureBox2;
+        private Label lbl_qnt_posicoes;
+        private CheckBox chk_linhas_erros;
+        private Label txt_qtd_linhas_valor;
+        private Label txt_tamanho_linha_valor;
+        private Button btn_analisar;
+        private Label lbl_qnt_erros;
+        private Label txt_qnt_erros;
+        private GroupBox gbox_selecao_layout;
+        private RadioButton rd_btn_sicov150;
+        private RadioButton rd_btn_siacc240_2;
+        private RadioButton rd_btn_siacc150;
+        private RadioButton rd_btn_siacc240;
+        private RadioButton rd_btn_sigcb400;
+        private RadioButton rd_btn_sigcb240;
+        private OpenFileDialog openFile_arquivo_seleciona;
+
+        public frm_principal()
+        {
+            InitializeComponent();
+        }
+
+        private void frm_principal_Load(object sender, EventArgs e)
+        {
+            limpaCampos();
+        }
+
+        private void img_ajuda_Click(object sender, EventArgs e)
+        {
+            SplashScreen form = new SplashScreen();
+            form.Show();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                if (MessageBox.Show(this, "Você tem certeza que deseja sair?", "Confirmação", MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                {
+                    e.Cancel = true;
+                }
+            }
+        }
+
+        private void txtbox_caminho_arquivo_Click(object sender, EventArgs e)
+        {
+            btn_procura_arquivo_Click(sender, e);
+        }
+
+        private void btn_procura_arquivo_Click(object sender, EventArgs e)
+        {
+            DialogResult result = openFile_arquivo_seleciona.ShowDialog();
+            if (result == System.Windows.Forms.DialogResult.OK)
+            {
+                txtbox_caminho_arquivo.Text = openFile_arquivo_seleciona.FileName;
+                limpaCampos();
+            }
+        }
+
+        /// <summary>
+        /// Resets every result field, grid and panel to its starting state. The filter is cleared
+        /// first, because unchecking it reruns the analysis, which the lines below then clear.
+        /// </summary>
+        private void limpaCampos()
+        {
+            chk_linhas_erros.Checked = false;
+            chk_linhas_erros.Visible = false;
+            analiseLinhaGrid.DataSource = null;
+            gridView.DataSource = null;
+            pnl_aprovado.Visible = false;
+            pnl_reprovado.Visible = false;
+            txt_qtd_linhas_valor.Text = "0";
+            txt_qnt_erros.Text = "0";
+            txt_tp_reg.Text = "0";
+            txt_status_linha.Text = "0";
+            txt_num_linha.Text = "0";
+            txt_tam_linha_apur.Text = "0";
+            txt_versao_layout.Text = String.Empty;
+
+            txt_qtd_linhas_valor.ForeColor = Color.Black;
+            txt_qnt_erros.ForeColor = Color.Black;
+            txt_tp_reg.ForeColor = Color.Black;
+            txt_status_linha.ForeColor = Color.Black;
+            txt_tam_linha_apur.ForeColor = Color.Black;
+
+            // Tamanho de linha do layout selecionado, comparado em analisaLinha.
+            if (rd_btn_sigcb400.Checked)
+            {
+                txt_tamanho_linha_valor.Text = "400";
+            }
+            else if (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked)
+            {
+                txt_tamanho_linha_valor.Text = "150";
+            }
+            else
+            {
+                txt_tamanho_linha_valor.Text = "240";
+            }
+        }
+
+        /// <summary>
+        /// Changing the layout clears the previous results and the displayed path.
+        /// </summary>
+        private void rd_btn_sigcb240_CheckedChanged(object sender, EventArgs e)
+        {
+            frm_principal_Load(sender, e);
+            txtbox_caminho_arquivo.Text = String.Empty;
+        }
+
+        private void rd_btn_sigcb400_CheckedChanged(object sender, EventArgs e)
+        {
+            frm_principal_Load(sender, e);
+            txtbox_caminho_arquivo.Text = String.Empty;
+        }
+
+        private void rd_btn_siacc150_CheckedChanged(object sender, EventArgs e)
+        {
+            frm_principal_Load(sender, e);
+            txtbox_caminho_arquivo.Text = String.Empty;
+        }
+
+        private void rd_btn_siacc240_CheckedChanged(object sender, EventArgs e)
+        {
+            frm_principal_Load(sender, e);
+            txtbox_caminho_arquivo.Text = String.Empty;
+        }
+
+        private void rd_btn_siacc240_2_CheckedChanged(object sender, EventArgs e)
+        {
+            frm_principal_Load(sender, e);
+            txtbox_caminho_arquivo.Text = String.Empty;
+        }
+
+        private void rd_btn_sicov150_CheckedChanged(object sender, EventArgs e)
+        {
+            frm_principal_Load(sender, e);
+            txtbox_caminho_arquivo.Text = String.Empty;
+        }
+
+        /// <summary>
+        /// Rows whose Resultado column (the eighth) holds a message are shown in red.
+        /// </summary>
+        private void analiseLinhaGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            e.CellStyle.ForeColor = Color.Black;
+            if (analiseLinhaGrid.Rows[e.RowIndex].Cells[7].Value.ToString() != String.Empty)
+            {
+                e.CellStyle.ForeColor = Color.Red;
+            }
+        }
+
+        private void gridView_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (gridView.Rows.Count != 0)
+            {
+                string line = gridView.CurrentCell.Value.ToString();
+                txt_num_linha.Text = gridView.CurrentRow.Cells[1].Value.ToString();
+                analisaLinha(line);
+            }
+        }
+
+        /// <summary>
+        /// Paints a line red when it has errors under the selected layout.
+        /// </summary>
+        private void gridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (gridView.Rows.Count != 0)
+            {
+                if (contemErros(gridView.Rows[e.RowIndex].Cells[0].Value.ToString()))
+                {
+                    e.CellStyle.ForeColor = Color.Red;
+                }
+            }
+        }
+
+        private void chk_linhas_erros_CheckedChanged(object sender, EventArgs e)
+        {
+            btn_analisar_Click(sender, e);
+        }
+
+        private void gridView_SelectionChanged(object sender, EventArgs e)
+        {
+            gridView.ClearSelection();
+        }
+
+        private void analiseLinhaGrid_SelectionChanged(object sender, EventArgs e)
+        {
+            analiseLinhaGrid.ClearSelection();
+        }
+
+        /// <summary>
+        /// Fills gridView with the file's lines and their 1-based line numbers, only the lines
+        /// with errors when chk_linhas_erros is checked. The line number column stays hidden.
+        /// </summary>
+        private void carregaGrid(List<string> lines)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.AddRange(new DataColumn[2] { new DataColumn("Valor"), new DataColumn("Linha", typeof(int)) });
+            int number = 1;
+            foreach (string line in lines)
+            {
+                if (line != String.Empty && (!chk_linhas_erros.Checked || contemErros(line)))
+                {
+                    dt.Rows.Add(line, number);
+                }
+                number++;
+            }
+
+            gridView.DataSource = dt;
+            gridView.Columns[1].Visible = false;
+        }
+
+        private void btn_analisar_Click(object sender, EventArgs e)
+        {
+            string arquivo = this.openFile_arquivo_seleciona.FileName;
+
+            if (File.Exists(arquivo))
+            {
+                var lines = new List<string>(File.ReadAllLines(arquivo));
+                int lineCount = lines.Count();
+
+                if (lineCount == 0)
+                {
+                    MessageBox.Show("Arquivo vazio!", "Arquivo inválido");
+                    return;
+                }
+
+                // 240 and 400 layouts begin each record with a digit, the 150 layouts with a letter.
+                if (!Int32.TryParse(lines.First().Substring(0, 1), out _) && !Int32.TryParse(lines.Last().Substring(0, 1), out _))
+                {
+                    if (rd_btn_sigcb240.Checked || rd_btn_sigcb400.Checked || rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
+                    {
+                        MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                        return;
+                    }
+                }
+
+                if ((lines.First().Length < 7 || lines.Last().Length < 7) && (rd_btn_sigcb240.Checked || rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked))
+                {
+                    MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                    return;
+                }
+
+                if (lines.First().Length > 240 && (rd_btn_sigcb240.Checked || rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked || rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
+                {
+                    MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                    return;
+                }
+
+                if (lines.First().Length < 400 && rd_btn_sigcb400.Checked)
+                {
+                    MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                    return;
+                }
+
+                if (lines.First().Length <= 150 && (rd_btn_sigcb400.Checked || rd_btn_sigcb240.Checked || rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked))
+                {
+                    MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                    return;
+                }
+
+                if (Int32.TryParse(lines.First().Substring(0, 1), out _) && Int32.TryParse(lines.Last().Substring(0, 1), out _) && (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
+                {
+                    MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                    return;
+                }
+
+                // The layout version sits at positions 80 and 81 of the header. analisaLinha and
+                // contemErros read it back from the label for records E, so it is stored before
+                // the grid is built.
+                if (rd_btn_sicov150.Checked)
+                {
+                    txt_versao_layout.Text = lines.First().Substring(79, 2);
+                }
+
+                carregaGrid(lines);
+
+                txt_qtd_linhas_valor.Text = lineCount.ToString();
+                txt_qnt_erros.Text = lines.Sum(linha => contaErrosLinha(linha)).ToString();
+                txt_qnt_erros.ForeColor = Color.Black;
+
+                if (txt_qnt_erros.Text == "0")
+                {
+                    pnl_aprovado.Visible = true;
+                    pnl_reprovado.Visible = false;
+                }
+                else
+                {
+                    pnl_aprovado.Visible = false;
+                    pnl_reprovado.Visible = true;
+                    txt_qnt_erros.ForeColor = Color.Red;
+                    chk_linhas_erros.Visible = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prepares the Layout of one field descriptor: description, 1-based start and end
+        /// positions, expected type and, for type "E" only, the expected value.
+        /// </summary>
+        private Layout montaLayout(string[] campo, string linha)
+        {
+            Layout layout = new Layout();
+            layout.linha = linha;
+            layout.descricao = campo[0];
+            layout.posicaoInicial = int.Parse(campo[1]);
+            layout.posicaoFinal = int.Parse(campo[2]);
+            layout.setTipoEsperado(campo[3]);
+            if (campo[3].Equals("E"))
+            {
+                layout.setValorEsperado(campo[4]);
+            }
+            return layout;
+        }
+
+        /// <summary>
+        /// One grid row for a field, in the eight columns of the analisarLinha tables. A type "E"
+        /// field that differs from its expected value shows its own message, campo[5].
+        /// </summary>
+        private object[] validaCampos(string[] campo, string linha)
+        {
+            Layout layout = montaLayout(campo, linha);
+            string valor = layout.getValor();
+            string resultado = layout.getErro();
+            if (campo[3].Equals("E") && resultado != String.Empty && resultado != "LINHA MENOR")
+            {
+                resultado = campo[5];
+            }
+            return new object[] { campo[0], layout.posicaoInicial, layout.posicaoFinal, layout.getStrTipoEsperado(), layout.tamanho, valor, layout.getTipo().ToString(), resultado };
+        }
+
+        private int contaErros(string[] campo, string linha)
+        {
+            return montaLayout(campo, linha).hasErro() ? 1 : 0;
+        }
+
+        private bool contemErros(string linha)
+        {
+            return contaErrosLinha(linha) > 0;
+        }
+
         #region Validar Linha
 
         /// <summary>
@@ -125,6 +497,89 @@ namespace ValidaRemessa
                                         quantidade_de_erros += contaErrosSegmentoS3GCB240(linhaSelecionada);
                                     }
 
+                                }
+                                else if (linhaSelecionada.Substring(13, 1) == "Y")
+                                {
+                                    // Columns 18-19 name the optional-record model and column 20
+                                    // its part. The count comes from contaErrosLinha, which maps
+                                    // the models the same way.
+                                    string modelo = linhaSelecionada.Substring(17, 2);
+                                    string parte = linhaSelecionada.Substring(19, 1);
+                                    txt_tp_reg.Text = "Detalhe - Segmento Y" + modelo;
+                                    if (modelo == "08")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY08GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "10")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY10GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "11")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY11GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "12")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY12GCB240(linhaSelecionada);
+                                    }
+                                    else if ((modelo == "13" || modelo == "18") && parte == "1")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY1318TP1GCB240(linhaSelecionada);
+                                    }
+                                    else if ((modelo == "13" || modelo == "18") && parte == "2")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY1318TP2GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "14" && parte == "1")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY14TP1GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "14" && parte == "2")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY14TP2GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "14" && parte == "3")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY14TP3GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "14" && parte == "4")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY14TP4GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "14" && parte == "5")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY14TP5GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "19" && parte == "1")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY19TP1GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "19" && parte == "2")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY19TP2GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "19" && parte == "3")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY19TP3GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "21")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY21TP1GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "22")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY22TP1GCB240(linhaSelecionada);
+                                    }
+                                    else if (modelo == "30")
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarLinhaSegmentoY30TP1GCB240(linhaSelecionada);
+                                    }
+                                    else
+                                    {
+                                        analiseLinhaGrid.DataSource = analisarErroGenerico();
+                                        txt_tp_reg.Text = "Não identificado";
+                                    }
+                                    quantidade_de_erros += contaErrosLinha(linhaSelecionada);
                                 }
                                 else
                                 {
@@ -485,6 +940,183 @@ namespace ValidaRemessa
                 txt_status_linha.Text = "OK";
                 txt_status_linha.ForeColor = System.Drawing.Color.Black;
             }
+        }
+
+        /// <summary>
+        /// Counts the errors of one line under the selected layout with the same choice of record
+        /// as analisaLinha. An unidentified record, or a line that throws, counts as one error.
+        /// No control is written, since it runs on every paint of the grid.
+        /// </summary>
+        private int contaErrosLinha(string linha)
+        {
+            try
+            {
+                if (rd_btn_sigcb240.Checked)
+                {
+                    switch (linha.Substring(7, 1))
+                    {
+                        case "0":
+                            return contaErrosHeaderGCB240(linha);
+                        case "1":
+                            return contaErrosHeaderLoteGCB240(linha);
+                        case "3":
+                            string segmento = linha.Substring(13, 1);
+                            if (segmento == "P")
+                            {
+                                return contaErrosSegmentoPGCB240(linha);
+                            }
+                            else if (segmento == "Q")
+                            {
+                                string codigo = linha.Substring(15, 2);
+                                return (codigo == "36" || codigo == "37" || codigo == "38") ? contaErrosSegmentoQGCB240_36_37_38(linha) : contaErrosSegmentoQGCB240(linha);
+                            }
+                            else if (segmento == "R")
+                            {
+                                return contaErrosSegmentoRGCB240(linha);
+                            }
+                            else if (segmento == "S")
+                            {
+                                string tipo = linha.Substring(17, 1);
+                                return (tipo == "1" || tipo == "2") ? contaErrosSegmentoS1E2GCB240(linha) : contaErrosSegmentoS3GCB240(linha);
+                            }
+                            else if (segmento == "Y")
+                            {
+                                string modelo = linha.Substring(17, 2);
+                                string parte = linha.Substring(19, 1);
+                                switch (modelo)
+                                {
+                                    case "08":
+                                        return contaErrosSegmentoY08GCB240(linha);
+                                    case "10":
+                                        return contaErrosSegmentoY10GCB240(linha);
+                                    case "11":
+                                        return contaErrosSegmentoY11GCB240(linha);
+                                    case "12":
+                                        return contaErrosSegmentoY12GCB240(linha);
+                                    case "13":
+                                    case "18":
+                                        if (parte == "1") return contaErrosSegmentoY1318TP1GCB240(linha);
+                                        if (parte == "2") return contaErrosSegmentoY1318TP2GCB240(linha);
+                                        break;
+                                    case "14":
+                                        if (parte == "1") return contaErrosSegmentoY14TP1GCB240(linha);
+                                        if (parte == "2") return contaErrosSegmentoY14TP2GCB240(linha);
+                                        if (parte == "3") return contaErrosSegmentoY14TP3GCB240(linha);
+                                        if (parte == "4") return contaErrosSegmentoY14TP4GCB240(linha);
+                                        if (parte == "5") return contaErrosSegmentoY14TP5GCB240(linha);
+                                        break;
+                                    case "19":
+                                        if (parte == "1") return contaErrosSegmentoY19TP1GCB240(linha);
+                                        if (parte == "2") return contaErrosSegmentoY19TP2GCB240(linha);
+                                        if (parte == "3") return contaErrosSegmentoY19TP3GCB240(linha);
+                                        break;
+                                    case "21":
+                                        return contaErrosSegmentoY21TP1GCB240(linha);
+                                    case "22":
+                                        return contaErrosSegmentoY22TP1GCB240(linha);
+                                    case "30":
+                                        return contaErrosSegmentoY30TP1GCB240(linha);
+                                }
+                            }
+                            break;
+                        case "5":
+                            return contaErrosTrailerLoteGCB240(linha);
+                        case "9":
+                            return contaErrosTrailerGCB240(linha);
+                    }
+                }
+                else if (rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
+                {
+                    switch (linha.Substring(7, 1))
+                    {
+                        case "0":
+                            return contaErrosHeaderACC240(linha);
+                        case "1":
+                            return contaErrosHeaderLoteACC240(linha);
+                        case "3":
+                            string segmento = linha.Substring(13, 1);
+                            if (segmento == "A")
+                            {
+                                return contaErrosSegmentoAACC240(linha);
+                            }
+                            else if (segmento == "B")
+                            {
+                                return contaErrosSegmentoBACC240(linha);
+                            }
+                            else if (segmento == "J")
+                            {
+                                return linha.Substring(17, 2) != "52" ? contaErrosSegmentoJACC240(linha) : contaErrosSegmentoJ52ACC240(linha);
+                            }
+                            else if (segmento == "K")
+                            {
+                                return contaErrosSegmentoKACC240(linha);
+                            }
+                            break;
+                        case "5":
+                            return contaErrosTrailerLoteACC240(linha);
+                        case "9":
+                            return contaErrosTrailerACC240(linha);
+                    }
+                }
+                else if (rd_btn_sigcb400.Checked)
+                {
+                    switch (linha.Substring(0, 1))
+                    {
+                        case "0":
+                            return contaErrosHeaderGCB400(linha);
+                        case "1":
+                            return contaErrosSegmento1GCB400(linha);
+                        case "2":
+                            return contaErrosSegmento2GCB400(linha);
+                        case "9":
+                            return contaErrosTrailerGCB400(linha);
+                    }
+                }
+                else if (rd_btn_siacc150.Checked)
+                {
+                    switch (linha.Substring(0, 1))
+                    {
+                        case "A":
+                            return contaErrosHeaderACC150(linha);
+                        case "B":
+                            return contaErrosRegistroBACC150(linha);
+                        case "C":
+                            return contaErrosRegistroCACC150(linha);
+                        case "D":
+                            return contaErrosRegistroDACC150(linha);
+                        case "E":
+                            return contaErrosRegistroEACC150(linha);
+                        case "Z":
+                            return contaErrosRegistroZACC150(linha);
+                    }
+                }
+                else if (rd_btn_sicov150.Checked)
+                {
+                    switch (linha.Substring(0, 1))
+                    {
+                        case "A":
+                            return contaErrosHeaderCOV150(linha);
+                        case "B":
+                            return contaErrosRegistroBCOV150(linha);
+                        case "C":
+                            return contaErrosRegistroCCOV150(linha);
+                        case "D":
+                            return contaErrosRegistroDCOV150(linha);
+                        case "E":
+                            if (txt_versao_layout.Text == "04") return contaErrosRegistroE04COV150(linha);
+                            if (txt_versao_layout.Text == "05") return contaErrosRegistroE05COV150(linha);
+                            break;
+                        case "J":
+                            return contaErrosRegistroJCOV150(linha);
+                        case "Z":
+                            return contaErrosRegistroZCOV150(linha);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return 1;
         }
 
         /// <summary>

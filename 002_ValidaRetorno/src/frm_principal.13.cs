@@ -215,7 +215,7 @@ namespace ValidaRetorno
         private int contaErrosGCB240Y08(string linha)
         {
             return (
-            int.Parse(tipoOcorrenciaACC240(linha.Substring(204, 2))[1].ToString()));
+            int.Parse(tipoOcorrenciaGCB240A(linha.Substring(204, 2))[1].ToString()));
         }
 
 
@@ -306,9 +306,7 @@ namespace ValidaRetorno
                     }
                 }
                 txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(213, 2)) ? "" : (titulo1 + tipoOcorrenciaGCB240C(linha.Substring(213, 2))[0].ToString());
-                // Only the first character of the float field at offset 217 is shown after the
-                // label.
-                txt_ocorrencia_2.Text = String.IsNullOrEmpty(linha.Substring(217, 2)) ? "" : ("Float: " + linha.Substring(217, 2)[0]);
+                txt_ocorrencia_2.Text = String.IsNullOrEmpty(linha.Substring(217, 2)) ? "" : ("Float: " + linha.Substring(217, 2));
                 txt_ocorrencia_3.Text = modalidade;
             }
             // The count must come after the boxes are filled, because the fallback below checks

@@ -11,7 +11,6 @@ namespace ValidaRetorno
 {
     public partial class frm_principal : Form
     {
-        private System.ComponentModel.IContainer components;
         private PictureBox img_topo;
         private PictureBox img_ajuda;
         private Label lbl_titulo;
@@ -167,6 +166,9 @@ namespace ValidaRetorno
         /// </summary>
         private void limpaCampos()
         {
+            // Unchecking the filter reruns the analysis, so it comes first and the lines below
+            // clear what that run filled.
+            chk_linhas_erros.Checked = false;
             analiseLinhaGrid.DataSource = null;
             gridObservacao.DataSource = null;
             gridView.DataSource = null;
@@ -188,7 +190,6 @@ namespace ValidaRetorno
             txt_tp_reg.ForeColor = Color.Black;
             txt_status_linha.ForeColor = Color.Black;
             txt_qnt_ocorrencias.ForeColor = Color.Black;
-            chk_linhas_erros.Checked = false;
             chk_linhas_erros.Visible = false;
 
             txt_tipo_arquivo.Visible = false;
@@ -385,8 +386,6 @@ namespace ValidaRetorno
             if (gridView.Rows.Count != 0)
             {
                 var linha = gridView.Rows[e.RowIndex].Cells[0];
-                // The line number column stays in the grid but is not shown.
-                gridView.Columns[1].Visible = false;
                 if (contemErros(linha.Value.ToString()))
                 {
                     e.CellStyle.ForeColor = Color.Red;
@@ -440,6 +439,8 @@ namespace ValidaRetorno
             } while (strReader.Peek() != -1);
 
             gridView.DataSource = dt;
+            // The line number column stays in the grid but is not shown.
+            gridView.Columns[1].Visible = false;
 
         }
 
@@ -610,7 +611,11 @@ namespace ValidaRetorno
             }
             else if (layout.Equals("ACC150"))
             {
-                if (segmento.Equals("SegmentoF"))
+                if (segmento.Equals("SegmentoB"))
+                {
+                    campoDesc = this.descricaoSegmentoBACC150(campo[4], campoTratado);
+                }
+                else if (segmento.Equals("SegmentoF"))
                 {
                     campoDesc = this.descricaoSegmentoFACC150(campo[4], campoTratado);
                 }
@@ -745,8 +750,7 @@ namespace ValidaRetorno
 
         /// <summary>
         /// Counts errors over all lines for the selected layout and fills the identification panel
-        /// from the first and last lines. Each line is inside its own try block, so short, blank or
-        /// trailer lines that make Substring throw add zero instead of stopping the count.
+        /// from the first and last lines.
         /// </summary>
         private int totalErros(List<string> lines)
         {
@@ -755,47 +759,6 @@ namespace ValidaRetorno
             if (rd_btn_sigcb240.Checked)
             {
                 carregaIdentificacao(lines.First(), lines.Last(), "GCB240");
-                foreach (string linha in lines)
-                {
-                    try
-                    {
-                        // Index 7 holds the record type. Type 0 lines are skipped here, before the
-                        // detail checks.
-                        if (Int32.TryParse(linha.Substring(7, 1), out _)
-                            && Int32.Parse(linha.Substring(7, 1)) != 0)
-                        {
-                            int tpreg = Int32.Parse(linha.Substring(7, 1));
-                            // Only type 3 detail records reach the segment checks.
-                            if (tpreg != 0 && tpreg != 1 && tpreg == 3)
-                            {
-                                // Index 13 holds the segment letter. For Y records, positions 18
-                                // and 19 hold the subtype, and only 08 and 50 are counted.
-                                if (linha.Substring(13, 1) == "T")
-                                {
-                                    totalErros += contaErrosGCB240T(linha);
-                                }
-                                if (linha.Substring(13, 1) == "Y")
-                                {
-                                    if (linha.Substring(17, 2) == "08")
-                                    {
-                                        totalErros += contaErrosGCB240Y08(linha);
-                                    }
-
-                                    if (linha.Substring(17, 2) == "50")
-                                    {
-                                        totalErros += contaErrosGCB240Y50(linha);
-                                    }
-                                }
-                                if (linha.Substring(13, 1) == "W")
-                                {
-                                    totalErros += contaErrosGCB240W(linha);
-                                }
-                            }
-                        }
-                    }
-                    catch (Exception)
-                    { }
-                }
             }
 
             // This chain is separate from the GCB240 test above, while the remaining layouts
@@ -804,144 +767,439 @@ namespace ValidaRetorno
             if (rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
             {
                 carregaIdentificacao(lines.First(), lines.Last(), "ACC240");
-                foreach (string linha in lines)
-                {
-
-                    //try para tratar erros com linhas brancas ou Trailers do arquivo.
-                    try
-                    {
-                        if (Int32.TryParse(linha.Substring(7, 1), out _))
-                        {
-                            // In ACC240, file headers (0), batch headers (1) and A, J and K
-                            // details are checked.
-                            if (Int32.Parse(linha.Substring(7, 1)) == 0)
-                            {
-                                totalErros += contaErros240(linha);
-                            }
-                            else if (Int32.Parse(linha.Substring(7, 1)) == 1)
-                            {
-                                totalErros += contaErros240(linha);
-                            }
-                            else if (Int32.Parse(linha.Substring(7, 1)) == 3)
-                            {
-                                if (linha.Substring(13, 1) == "A")
-                                {
-                                    totalErros += contaErros240(linha);
-                                }
-                                if (linha.Substring(13, 1) == "J")
-                                {
-                                    // J lines with subtype 52 are not counted.
-                                    if (linha.Substring(17, 2) != "52")
-                                    {
-                                        totalErros += contaErros240(linha);
-                                    }
-                                }
-                                if (linha.Substring(13, 1) == "K")
-                                {
-                                    totalErros += contaErros240(linha);
-                                }
-                            }
-                        }
-                    }
-                    catch (Exception)
-                    { }
-                }
             }
             else if (rd_btn_sigcb400.Checked)
             {
                 // The identification call has to come before the loop, because it sets
                 // txt_tipo_arquivo, which picks the counter for each line.
                 carregaIdentificacaoGCB400(lines.First(), lines.Last(), "GCB400");
-                foreach (string linha in lines)
-                {
-
-                    if (txt_tipo_arquivo.Text.Equals("Retorno"))
-                    {
-                        try
-                        {
-                            if (Int32.TryParse(linha.Substring(0, 1), out _))
-                            {
-                                // In the 400 layout only records starting with 1 are counted. The
-                                // counter depends on whether the file was identified as a return
-                                // file.
-                                if (Int32.Parse(linha.Substring(0, 1)) == 1)
-                                {
-                                    totalErros += contaErrosGCB400(linha);
-                                }
-                            }
-                        }
-                        catch (Exception)
-                        { }
-                    }
-                    else
-                    {
-                        try
-                        {
-                            if (Int32.TryParse(linha.Substring(0, 1), out _))
-                            {
-                                if (Int32.Parse(linha.Substring(0, 1)) == 1)
-                                {
-                                    totalErros += contaErrosGCB400PC(linha);
-                                }
-                            }
-                        }
-                        catch (Exception)
-                        { }
-                    }
-                }
             }
             else if (rd_btn_siacc150.Checked)
             {
                 carregaIdentificacaoACC150(lines.First(), lines.Last(), "ACC150");
-                foreach (string linha in lines)
-                {
-                    try
-                    {
-                        // 150 layouts are counted only on records whose code letter is F.
-                        if (linha.Substring(0, 1) == "F")
-                        {
-                            totalErros += contaErrosACC150(linha);
-                        }
-                    }
-                    catch (Exception)
-                    { }
-                }
             }
             else if (rd_btn_sicov150.Checked)
             {
                 carregaIdentificacaoCOV150(lines.First(), lines.Last(), "COV150");
-                foreach (string linha in lines)
+            }
+
+            foreach (string linha in lines)
+            {
+                totalErros += contaErrosLinha(linha);
+            }
+
+            return totalErros;
+        }
+
+        /// <summary>
+        /// Counts the occurrence errors of one line under the selected layout. totalErros adds it
+        /// up over the file and contemErros tests it, so the red lines, the errors-only filter and
+        /// the total agree. Each line is inside its own try block, so short, blank or trailer
+        /// lines that make Substring throw count zero.
+        /// </summary>
+        private int contaErrosLinha(string linha)
+        {
+            int qtErros = 0;
+
+            if (rd_btn_sigcb240.Checked)
+            {
+                try
+                {
+                    // Index 7 holds the record type. Type 0 lines are skipped here, before the
+                    // detail checks.
+                    if (Int32.TryParse(linha.Substring(7, 1), out _)
+                        && Int32.Parse(linha.Substring(7, 1)) != 0)
+                    {
+                        int tpreg = Int32.Parse(linha.Substring(7, 1));
+                        // Only type 3 detail records reach the segment checks.
+                        if (tpreg != 0 && tpreg != 1 && tpreg == 3)
+                        {
+                            // Index 13 holds the segment letter. For Y records, positions 18
+                            // and 19 hold the subtype, and only 08 and 50 are counted.
+                            if (linha.Substring(13, 1) == "T")
+                            {
+                                qtErros += contaErrosGCB240T(linha);
+                            }
+                            if (linha.Substring(13, 1) == "Y")
+                            {
+                                if (linha.Substring(17, 2) == "08")
+                                {
+                                    qtErros += contaErrosGCB240Y08(linha);
+                                }
+
+                                if (linha.Substring(17, 2) == "50")
+                                {
+                                    qtErros += contaErrosGCB240Y50(linha);
+                                }
+                            }
+                            if (linha.Substring(13, 1) == "W")
+                            {
+                                qtErros += contaErrosGCB240W(linha);
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                { }
+            }
+
+            if (rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
+            {
+
+                //try para tratar erros com linhas brancas ou Trailers do arquivo.
+                try
+                {
+                    if (Int32.TryParse(linha.Substring(7, 1), out _))
+                    {
+                        // In ACC240, file headers (0), batch headers (1) and A, J and K
+                        // details are checked.
+                        if (Int32.Parse(linha.Substring(7, 1)) == 0)
+                        {
+                            qtErros += contaErros240(linha);
+                        }
+                        else if (Int32.Parse(linha.Substring(7, 1)) == 1)
+                        {
+                            qtErros += contaErros240(linha);
+                        }
+                        else if (Int32.Parse(linha.Substring(7, 1)) == 3)
+                        {
+                            if (linha.Substring(13, 1) == "A")
+                            {
+                                qtErros += contaErros240(linha);
+                            }
+                            if (linha.Substring(13, 1) == "J")
+                            {
+                                // J lines with subtype 52 are not counted.
+                                if (linha.Substring(17, 2) != "52")
+                                {
+                                    qtErros += contaErros240(linha);
+                                }
+                            }
+                            if (linha.Substring(13, 1) == "K")
+                            {
+                                qtErros += contaErros240(linha);
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                { }
+            }
+            else if (rd_btn_sigcb400.Checked)
+            {
+
+                if (txt_tipo_arquivo.Text.Equals("Retorno"))
                 {
                     try
                     {
-                        if (linha.Substring(0, 1) == "F")
+                        if (Int32.TryParse(linha.Substring(0, 1), out _))
                         {
-                            // Only versions 04 and 05 are counted. F lines of any other version
-                            // add zero.
-                            if (txt_versao_layout.Text == "04")
+                            // In the 400 layout only records starting with 1 are counted. The
+                            // counter depends on whether the file was identified as a return
+                            // file.
+                            if (Int32.Parse(linha.Substring(0, 1)) == 1)
                             {
-                                totalErros += contaErrosCOV150(linha);
+                                qtErros += contaErrosGCB400(linha);
                             }
-                            else if (txt_versao_layout.Text == "05")
+                        }
+                    }
+                    catch (Exception)
+                    { }
+                }
+                else
+                {
+                    try
+                    {
+                        if (Int32.TryParse(linha.Substring(0, 1), out _))
+                        {
+                            if (Int32.Parse(linha.Substring(0, 1)) == 1)
                             {
-                                totalErros += contaErrosCOV150(linha);
+                                qtErros += contaErrosGCB400PC(linha);
                             }
-
                         }
                     }
                     catch (Exception)
                     { }
                 }
             }
+            else if (rd_btn_siacc150.Checked)
+            {
+                try
+                {
+                    // 150 layouts are counted only on records whose code letter is F.
+                    if (linha.Substring(0, 1) == "F")
+                    {
+                        qtErros += contaErrosACC150(linha);
+                    }
+                }
+                catch (Exception)
+                { }
+            }
+            else if (rd_btn_sicov150.Checked)
+            {
+                try
+                {
+                    if (linha.Substring(0, 1) == "F")
+                    {
+                        // Only versions 04 and 05 are counted. F lines of any other version
+                        // add zero.
+                        if (txt_versao_layout.Text == "04")
+                        {
+                            qtErros += contaErrosCOV150(linha);
+                        }
+                        else if (txt_versao_layout.Text == "05")
+                        {
+                            qtErros += contaErrosCOV150(linha);
+                        }
 
-
-
-
-
-
-            return totalErros;
-
+                    }
+                }
+                catch (Exception)
+                { }
+            }
+            return qtErros;
         }
 
+        private bool contemErros(string linha)
+        {
+            return contaErrosLinha(linha) > 0;
+        }
+
+        /// <summary>
+        /// Identifies the record of one line under the selected layout and loads its fields into
+        /// the grid. The analysers fill the occurrence panel themselves; boxes 6 to 15 are hidden
+        /// first, since only segment W shows them.
+        /// </summary>
+        private void analisaLinha(string linha)
+        {
+            ocultaOcorrencias();
+            DataTable tabela = null;
+            string tipo = "Não identificado";
+            try
+            {
+                if (rd_btn_sigcb240.Checked)
+                {
+                    switch (linha.Substring(7, 1))
+                    {
+                        case "0":
+                            tabela = analisarLinhaHeaderGCB240(linha);
+                            tipo = "Header";
+                            break;
+                        case "1":
+                            tabela = analisarLinhaHeaderLoteGCB240(linha);
+                            tipo = "Header de Lote";
+                            break;
+                        case "3":
+                            string segmento = linha.Substring(13, 1);
+                            if (segmento == "T")
+                            {
+                                tabela = analisarLinhaSegmentoTGCB240(linha);
+                            }
+                            else if (segmento == "U")
+                            {
+                                string codigo = linha.Substring(15, 2);
+                                tabela = (codigo == "35" || codigo == "36" || codigo == "37") ? analisarLinhaSegmentoU353637GCB240(linha) : analisarLinhaSegmentoUGCB240(linha);
+                            }
+                            else if (segmento == "W")
+                            {
+                                tabela = analisarLinhaSegmentoWGCB240(linha);
+                            }
+                            else if (segmento == "Y" && linha.Substring(17, 2) == "08")
+                            {
+                                tabela = analisarLinhaSegmentoY08GCB240(linha);
+                                segmento = "Y08";
+                            }
+                            else if (segmento == "Y" && linha.Substring(17, 2) == "50")
+                            {
+                                tabela = analisarLinhaSegmentoY50GCB240(linha);
+                                segmento = "Y50";
+                            }
+                            tipo = "Detalhe - Segmento " + segmento;
+                            break;
+                        case "5":
+                            tabela = analisarLinhaTrailerLoteGCB240(linha);
+                            tipo = "Trailer de Lote";
+                            break;
+                        case "9":
+                            tabela = analisarLinhaTrailerGCB240(linha);
+                            tipo = "Trailer";
+                            break;
+                    }
+                }
+                else if (rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
+                {
+                    switch (linha.Substring(7, 1))
+                    {
+                        case "0":
+                            tabela = analisarLinhaHeaderACC240(linha);
+                            tipo = "Header";
+                            break;
+                        case "1":
+                            tabela = analisarLinhaHeaderLoteACC240(linha);
+                            tipo = "Header de Lote";
+                            break;
+                        case "3":
+                            // The texts must match those that segmentoOcorrencia maps back.
+                            string segmento = linha.Substring(13, 1);
+                            if (segmento == "A")
+                            {
+                                tabela = analisarLinhaSegmentoAACC240(linha);
+                            }
+                            else if (segmento == "B")
+                            {
+                                tabela = analisarLinhaSegmentoBACC240(linha);
+                            }
+                            else if (segmento == "G")
+                            {
+                                tabela = analisarLinhaSegmentoGACC240(linha);
+                            }
+                            else if (segmento == "H")
+                            {
+                                tabela = analisarLinhaSegmentoHACC240(linha);
+                            }
+                            else if (segmento == "J" && linha.Substring(17, 2) == "52")
+                            {
+                                tabela = analisarLinhaSegmentoJ52ACC240(linha);
+                                segmento = "J52";
+                            }
+                            else if (segmento == "J")
+                            {
+                                tabela = analisarLinhaSegmentoJACC240(linha);
+                            }
+                            else if (segmento == "K")
+                            {
+                                tabela = analisarLinhaSegmentoKACC240(linha);
+                            }
+                            else if (segmento == "Y" && linha.Substring(17, 2) == "03")
+                            {
+                                tabela = analisarLinhaSegmentoY03ACC240(linha);
+                                segmento = "Y03";
+                            }
+                            else if (segmento == "Z")
+                            {
+                                tabela = analisarLinhaSegmentoZACC240(linha);
+                            }
+                            tipo = "Detalhe - Segmento " + segmento;
+                            break;
+                        case "5":
+                            tabela = analisarLinhaTrailerLoteACC240(linha);
+                            tipo = "Trailer de Lote";
+                            break;
+                        case "9":
+                            tabela = analisarLinhaTrailerACC240(linha);
+                            tipo = "Trailer";
+                            break;
+                    }
+                }
+                else if (rd_btn_sigcb400.Checked)
+                {
+                    // A return file and a pre-check file have different records, as in totalErros.
+                    bool retorno = txt_tipo_arquivo.Text.Equals("Retorno");
+                    switch (linha.Substring(0, 1))
+                    {
+                        case "0":
+                            tabela = retorno ? analisarLinhaHeaderGCB400(linha) : analisarLinhaHeaderPCGCB400(linha);
+                            tipo = "Header";
+                            break;
+                        case "1":
+                            tabela = retorno ? analisarLinhaSegmento1GCB400(linha) : analisarLinhaSegmento1PCGCB400(linha);
+                            tipo = "Detalhe Tipo 1";
+                            break;
+                        case "9":
+                            tabela = retorno ? analisarLinhaTrailerGCB400(linha) : analisarLinhaTrailerPCGCB400(linha);
+                            tipo = "Trailer";
+                            break;
+                    }
+                }
+                else if (rd_btn_siacc150.Checked)
+                {
+                    switch (linha.Substring(0, 1))
+                    {
+                        case "A":
+                            tabela = analisarLinhaHeaderACC150(linha);
+                            break;
+                        case "B":
+                            tabela = analisarLinhaRegistroBACC150(linha);
+                            break;
+                        case "F":
+                            tabela = analisarLinhaRegistroFACC150(linha);
+                            break;
+                        case "H":
+                            tabela = analisarLinhaRegistroHACC150(linha);
+                            break;
+                        case "J":
+                            tabela = analisarLinhaRegistroJACC150(linha);
+                            break;
+                        case "X":
+                            tabela = analisarLinhaRegistroXACC150(linha);
+                            break;
+                        case "Z":
+                            tabela = analisarLinhaRegistroZACC150(linha);
+                            break;
+                    }
+                    tipo = "Registro " + linha.Substring(0, 1);
+                }
+                else if (rd_btn_sicov150.Checked)
+                {
+                    switch (linha.Substring(0, 1))
+                    {
+                        case "A":
+                            tabela = analisarLinhaHeaderCOV150(linha);
+                            break;
+                        case "B":
+                            tabela = analisarLinhaRegistroBCOV150(linha);
+                            break;
+                        case "F":
+                            if (txt_versao_layout.Text == "04")
+                            {
+                                tabela = analisarLinhaRegistroF04COV150(linha);
+                            }
+                            else if (txt_versao_layout.Text == "05")
+                            {
+                                tabela = analisarLinhaRegistroF05COV150(linha);
+                            }
+                            break;
+                        case "H":
+                            tabela = analisarLinhaRegistroHCOV150(linha);
+                            break;
+                        case "J":
+                            tabela = analisarLinhaRegistroJCOV150(linha);
+                            break;
+                        case "X":
+                            tabela = analisarLinhaRegistroXCOV150(linha);
+                            break;
+                        case "Z":
+                            tabela = analisarLinhaRegistroZCOV150(linha);
+                            break;
+                    }
+                    tipo = "Registro " + linha.Substring(0, 1);
+                }
+            }
+            catch (Exception)
+            {
+                tabela = null;
+            }
+
+            if (tabela == null)
+            {
+                tabela = analisarErroGenerico();
+                tipo = "Não identificado";
+                limpaOcorrencias();
+            }
+            analiseLinhaGrid.DataSource = tabela;
+            txt_tp_reg.Text = tipo;
+        }
+
+        /// <summary>
+        /// A one-row table with the four columns of the field tables, for a line whose record
+        /// this layout does not have.
+        /// </summary>
+        private DataTable analisarErroGenerico()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.AddRange(new DataColumn[] { new DataColumn("Campos"), new DataColumn("Conteúdo"), new DataColumn("Descrição"), new DataColumn("Observação") });
+            dt.Rows.Add("Erro de layout", "N/A", "Tipo de registro não esperado para este layout", "");
+            return dt;
+        }
     }
 }
