@@ -35,9 +35,7 @@ namespace ValidaRemessa
             string[] Header_LITERAL_CODIGO_SERVICO = { "Literal Correspondente ao Código de Serviço", "12", "26", "E", "COBRANCA       ", "Esperado: COBRANCA" };
             string[] Header_COD_AGENCIA_BENEFICIARIO = { "Código da Agência de vinculação do Beneficiário", "27", "30", "N" };
             string[] Header_COD_BENEFICIARIO = { "Código Identificador da Empresa na CAIXA", "31", "36", "N" };
-            // The expected value sits here in the type slot, so this array has five items, not
-            // six.
-            string[] Header_CAMPO_EXCLUSIVO_CAIXA_1 = { "Uso Exclusivo CAIXA", "37", "46", "A          ", "Esperado: 10 espaços em branco" };
+            string[] Header_CAMPO_EXCLUSIVO_CAIXA_1 = { "Uso Exclusivo CAIXA", "37", "46", "E", "          ", "Esperado: 10 espaços em branco" };
             string[] Header_NOME_EMPRESA = { "Nome por extenso da Empresa", "47", "76", "A" };
             string[] Header_CODIGO_BANCO = { "Código do Banco na Compensação", "77", "79", "E", "104", "Esperado: 104" };
             string[] Header_BANCO = { "Nome do Banco", "80", "94", "A" };
@@ -125,7 +123,7 @@ namespace ValidaRemessa
             string[] Header_LITERAL_CODIGO_SERVICO = { "Literal Correspondente ao Código de Serviço", "12", "26", "E", "COBRANCA       ", "Esperado: COBRANCA" };
             string[] Header_COD_AGENCIA_BENEFICIARIO = { "Código da Agência de vinculação do Beneficiário", "27", "30", "N" };
             string[] Header_COD_BENEFICIARIO = { "Código Identificador da Empresa na CAIXA", "31", "36", "N" };
-            string[] Header_CAMPO_EXCLUSIVO_CAIXA_1 = { "Uso Exclusivo CAIXA", "37", "46", "A          ", "Esperado: 10 espaços em branco" };
+            string[] Header_CAMPO_EXCLUSIVO_CAIXA_1 = { "Uso Exclusivo CAIXA", "37", "46", "E", "          ", "Esperado: 10 espaços em branco" };
             string[] Header_NOME_EMPRESA = { "Nome por extenso da Empresa", "47", "76", "A" };
             string[] Header_CODIGO_BANCO = { "Código do Banco na Compensação", "77", "79", "E", "104", "Esperado: 104" };
             string[] Header_BANCO = { "Nome do Banco", "80", "94", "A" };
@@ -452,6 +450,7 @@ namespace ValidaRemessa
             string[] Segmento2_MENSAGEM_6 = { "Mensagem 6 a ser impressa no bloqueto", "343", "382", "A" };
             // Positions 383 to 394 are 12 characters, so 12 spaces are expected.
             string[] Segmento2_BRANCOS_7 = { "Uso Exclusivo CAIXA", "383", "394", "E", "            ", "Esperado: 12 espaços em branco" };
+            string[] Segmento2_SEQUENCIAL_REGISTRO = { "Número Sequencial do Registro no Arquivo", "395", "400", "N" };
 
             DataColumn Column1 = new DataColumn("Descrição");
             DataColumn Column2 = new DataColumn("Posição Inicial", typeof(System.Int32));
@@ -493,6 +492,7 @@ namespace ValidaRemessa
             table.Rows.Add(validaCampos(Segmento2_MENSAGEM_5, linha));
             table.Rows.Add(validaCampos(Segmento2_MENSAGEM_6, linha));
             table.Rows.Add(validaCampos(Segmento2_BRANCOS_7, linha));
+            table.Rows.Add(validaCampos(Segmento2_SEQUENCIAL_REGISTRO, linha));
 
             // Same overlong-line row as the other records, sized by the excess over 400.
             if (tamanhoLinha > 400)

@@ -99,13 +99,13 @@ namespace ValidaRemessa
         }
 
         /// <summary>
-        /// Resets every result field, grid and panel to its starting state. The filter is cleared
-        /// first, because unchecking it reruns the analysis, which the lines below then clear.
+        /// Resets every result field, grid and panel to its starting state. The filter is hidden
+        /// before it is unchecked, so unchecking it doesn't rerun the analysis.
         /// </summary>
         private void limpaCampos()
         {
-            chk_linhas_erros.Checked = false;
             chk_linhas_erros.Visible = false;
+            chk_linhas_erros.Checked = false;
             analiseLinhaGrid.DataSource = null;
             gridView.DataSource = null;
             pnl_aprovado.Visible = false;
@@ -183,6 +183,7 @@ namespace ValidaRemessa
         /// </summary>
         private void analiseLinhaGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            analiseLinhaGrid.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             e.CellStyle.ForeColor = Color.Black;
             if (analiseLinhaGrid.Rows[e.RowIndex].Cells[7].Value.ToString() != String.Empty)
             {
@@ -216,7 +217,10 @@ namespace ValidaRemessa
 
         private void chk_linhas_erros_CheckedChanged(object sender, EventArgs e)
         {
-            btn_analisar_Click(sender, e);
+            if (chk_linhas_erros.Visible)
+            {
+                btn_analisar_Click(sender, e);
+            }
         }
 
         private void gridView_SelectionChanged(object sender, EventArgs e)

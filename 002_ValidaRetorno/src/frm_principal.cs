@@ -166,9 +166,6 @@ namespace ValidaRetorno
         /// </summary>
         private void limpaCampos()
         {
-            // Unchecking the filter reruns the analysis, so it comes first and the lines below
-            // clear what that run filled.
-            chk_linhas_erros.Checked = false;
             analiseLinhaGrid.DataSource = null;
             gridObservacao.DataSource = null;
             gridView.DataSource = null;
@@ -190,7 +187,10 @@ namespace ValidaRetorno
             txt_tp_reg.ForeColor = Color.Black;
             txt_status_linha.ForeColor = Color.Black;
             txt_qnt_ocorrencias.ForeColor = Color.Black;
+            // The filter is hidden before it is unchecked, so unchecking it doesn't rerun the
+            // analysis.
             chk_linhas_erros.Visible = false;
+            chk_linhas_erros.Checked = false;
 
             txt_tipo_arquivo.Visible = false;
             txt_tipo_arquivo.ForeColor = Color.Black;
@@ -394,12 +394,15 @@ namespace ValidaRetorno
         }
 
         /// <summary>
-        /// Toggling the filter reruns the whole analysis, which rebuilds the grid with or without
-        /// the correct lines.
+        /// Toggling the visible filter reruns the whole analysis, which rebuilds the grid with or
+        /// without the correct lines.
         /// </summary>
         private void chk_linhas_erros_CheckedChanged(object sender, EventArgs e)
         {
-            btn_analisar_Click(sender, e);
+            if (chk_linhas_erros.Visible)
+            {
+                btn_analisar_Click(sender, e);
+            }
         }
 
         /// <summary>
