@@ -253,6 +253,8 @@ namespace ValidaRemessa
 
             gridView.DataSource = dt;
             gridView.Columns[1].Visible = false;
+            // Mono sizes the column before the rows are measured; sizing again shows whole lines.
+            gridView.AutoResizeColumns();
         }
 
         private void btn_analisar_Click(object sender, EventArgs e)

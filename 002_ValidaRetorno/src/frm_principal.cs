@@ -444,6 +444,8 @@ namespace ValidaRetorno
             gridView.DataSource = dt;
             // The line number column stays in the grid but is not shown.
             gridView.Columns[1].Visible = false;
+            // Mono sizes the column before the rows are measured; sizing again shows whole lines.
+            gridView.AutoResizeColumns();
 
         }
 
