@@ -22,21 +22,21 @@ namespace Validadores.Tests
         private static readonly string Dados = Path.Combine(Path.GetDirectoryName(new Uri(typeof(RemessaTests).Assembly.CodeBase).LocalPath), "dados", "remessa");
 
         [Fact]
-        public void WindowStartsWithClearedResults()
+        public void JanelaAbreComCamposLimpos()
         {
-            using (var form = Open("rd_btn_sigcb240"))
+            using (var form = Abre("rd_btn_sigcb240"))
             {
-                Assert.True(Get<RadioButton>(form, "rd_btn_sigcb240").Checked);
+                Assert.True(Campo<RadioButton>(form, "rd_btn_sigcb240").Checked);
                 foreach (var name in new[] { "txt_qtd_linhas_valor", "txt_qnt_erros", "txt_tp_reg", "txt_status_linha", "txt_num_linha", "txt_tam_linha_apur" })
                 {
-                    Assert.Equal("0", Get<Label>(form, name).Text);
+                    Assert.Equal("0", Campo<Label>(form, name).Text);
                 }
-                Assert.Equal("240", Get<Label>(form, "txt_tamanho_linha_valor").Text);
-                Assert.Null(Get<DataGridView>(form, "gridView").DataSource);
-                Assert.Null(Get<DataGridView>(form, "analiseLinhaGrid").DataSource);
-                Assert.False(Get<Panel>(form, "pnl_aprovado").Visible);
-                Assert.False(Get<Panel>(form, "pnl_reprovado").Visible);
-                Assert.False(Get<CheckBox>(form, "chk_linhas_erros").Visible);
+                Assert.Equal("240", Campo<Label>(form, "txt_tamanho_linha_valor").Text);
+                Assert.Null(Campo<DataGridView>(form, "gridView").DataSource);
+                Assert.Null(Campo<DataGridView>(form, "analiseLinhaGrid").DataSource);
+                Assert.False(Campo<Panel>(form, "pnl_aprovado").Visible);
+                Assert.False(Campo<Panel>(form, "pnl_reprovado").Visible);
+                Assert.False(Campo<CheckBox>(form, "chk_linhas_erros").Visible);
             }
         }
 
@@ -67,26 +67,26 @@ namespace Validadores.Tests
             "Trailer - Registro J", "Trailer - Registro Z",
         })]
         [InlineData("rd_btn_sicov150", "sicov150_v05.txt", 150, new[] { "Header - Registro A", "Registro E - Versão 05", "Trailer - Registro Z" })]
-        public void ValidFileIsApprovedAndEveryLineIsIdentified(string layout, string file, int width, string[] records)
+        public void ArquivoValidoEAprovadoECadaLinhaIdentificada(string layout, string file, int width, string[] records)
         {
-            using (var form = Open(layout))
+            using (var form = Abre(layout))
             {
-                Analyze(form, Path.Combine(Dados, file));
+                Analisa(form, Path.Combine(Dados, file));
 
-                Assert.Equal(records.Length.ToString(), Get<Label>(form, "txt_qtd_linhas_valor").Text);
-                Assert.Equal("0", Get<Label>(form, "txt_qnt_erros").Text);
-                Assert.True(Get<Panel>(form, "pnl_aprovado").Visible);
-                Assert.False(Get<Panel>(form, "pnl_reprovado").Visible);
-                Assert.False(Get<CheckBox>(form, "chk_linhas_erros").Visible);
-                Assert.Equal(records.Length, Get<DataGridView>(form, "gridView").Rows.Count);
+                Assert.Equal(records.Length.ToString(), Campo<Label>(form, "txt_qtd_linhas_valor").Text);
+                Assert.Equal("0", Campo<Label>(form, "txt_qnt_erros").Text);
+                Assert.True(Campo<Panel>(form, "pnl_aprovado").Visible);
+                Assert.False(Campo<Panel>(form, "pnl_reprovado").Visible);
+                Assert.False(Campo<CheckBox>(form, "chk_linhas_erros").Visible);
+                Assert.Equal(records.Length, Campo<DataGridView>(form, "gridView").Rows.Count);
                 for (int i = 0; i < records.Length; i++)
                 {
-                    DataTable fields = ClickLine(form, i);
-                    Assert.Equal((i + 1).ToString(), Get<Label>(form, "txt_num_linha").Text);
-                    Assert.Equal(records[i], Get<Label>(form, "txt_tp_reg").Text);
-                    Assert.Equal(width.ToString(), Get<Label>(form, "txt_tam_linha_apur").Text);
-                    Assert.Equal(Color.Black, Get<Label>(form, "txt_tam_linha_apur").ForeColor);
-                    Assert.Equal("OK", Get<Label>(form, "txt_status_linha").Text);
+                    DataTable fields = ClicaLinha(form, i);
+                    Assert.Equal((i + 1).ToString(), Campo<Label>(form, "txt_num_linha").Text);
+                    Assert.Equal(records[i], Campo<Label>(form, "txt_tp_reg").Text);
+                    Assert.Equal(width.ToString(), Campo<Label>(form, "txt_tam_linha_apur").Text);
+                    Assert.Equal(Color.Black, Campo<Label>(form, "txt_tam_linha_apur").ForeColor);
+                    Assert.Equal("OK", Campo<Label>(form, "txt_status_linha").Text);
                     Assert.NotEmpty(fields.Rows);
                     Assert.All(fields.Rows.Cast<DataRow>(), row => Assert.Equal("", row["Resultado"]));
                 }
@@ -103,7 +103,7 @@ namespace Validadores.Tests
         [InlineData("rd_btn_sigcb400", "sigcb400.txt", 2, 401, "X", "Tamanho da linha maior que o esperado")]
         [InlineData("rd_btn_siacc150", "siacc150.txt", 1, 43, "105", "Esperado: 104")]
         [InlineData("rd_btn_sicov150", "sicov150.txt", 1, 23, " ", "ALINHAMENTO")]
-        public void FaultyLineIsReportedAndFiltered(string layout, string file, int lineNumber, int column, string text, string result)
+        public void LinhaComErroEApontadaEFiltrada(string layout, string file, int lineNumber, int column, string text, string result)
         {
             string[] lines = File.ReadAllLines(Path.Combine(Dados, file));
             int originalLength = lines[lineNumber - 1].Length;
@@ -113,30 +113,30 @@ namespace Validadores.Tests
             try
             {
                 File.WriteAllLines(path, lines);
-                using (var form = Open(layout))
+                using (var form = Abre(layout))
                 {
-                    Analyze(form, path);
+                    Analisa(form, path);
 
-                    Assert.Equal(lines.Length.ToString(), Get<Label>(form, "txt_qtd_linhas_valor").Text);
-                    Assert.Equal("1", Get<Label>(form, "txt_qnt_erros").Text);
-                    Assert.Equal(Color.Red, Get<Label>(form, "txt_qnt_erros").ForeColor);
-                    Assert.True(Get<Panel>(form, "pnl_reprovado").Visible);
-                    Assert.False(Get<Panel>(form, "pnl_aprovado").Visible);
+                    Assert.Equal(lines.Length.ToString(), Campo<Label>(form, "txt_qtd_linhas_valor").Text);
+                    Assert.Equal("1", Campo<Label>(form, "txt_qnt_erros").Text);
+                    Assert.Equal(Color.Red, Campo<Label>(form, "txt_qnt_erros").ForeColor);
+                    Assert.True(Campo<Panel>(form, "pnl_reprovado").Visible);
+                    Assert.False(Campo<Panel>(form, "pnl_aprovado").Visible);
 
-                    DataTable fields = ClickLine(form, lineNumber - 1);
-                    Assert.Equal("1 erro", Get<Label>(form, "txt_status_linha").Text);
-                    Assert.Equal(Color.Red, Get<Label>(form, "txt_status_linha").ForeColor);
-                    Assert.Equal(lines[lineNumber - 1].Length.ToString(), Get<Label>(form, "txt_tam_linha_apur").Text);
-                    Assert.Equal(lines[lineNumber - 1].Length == originalLength ? Color.Black : Color.Red, Get<Label>(form, "txt_tam_linha_apur").ForeColor);
+                    DataTable fields = ClicaLinha(form, lineNumber - 1);
+                    Assert.Equal("1 erro", Campo<Label>(form, "txt_status_linha").Text);
+                    Assert.Equal(Color.Red, Campo<Label>(form, "txt_status_linha").ForeColor);
+                    Assert.Equal(lines[lineNumber - 1].Length.ToString(), Campo<Label>(form, "txt_tam_linha_apur").Text);
+                    Assert.Equal(lines[lineNumber - 1].Length == originalLength ? Color.Black : Color.Red, Campo<Label>(form, "txt_tam_linha_apur").ForeColor);
                     var failing = fields.Rows.Cast<DataRow>().Where(row => (string)row["Resultado"] != "").ToList();
                     Assert.Single(failing);
                     Assert.Equal(column, failing[0]["Posição Inicial"]);
                     Assert.Equal(result, failing[0]["Resultado"]);
 
-                    var filter = Get<CheckBox>(form, "chk_linhas_erros");
+                    var filter = Campo<CheckBox>(form, "chk_linhas_erros");
                     Assert.True(filter.Visible);
                     filter.Checked = true;
-                    var grid = Get<DataGridView>(form, "gridView");
+                    var grid = Campo<DataGridView>(form, "gridView");
                     Assert.Equal(1, grid.Rows.Count);
                     Assert.Equal(lineNumber, grid.Rows[0].Cells[1].Value);
                 }
@@ -153,21 +153,21 @@ namespace Validadores.Tests
         [InlineData("rd_btn_siacc240", "sigcb400.txt", "Arquivo incompatível com o layout selecionado")]
         [InlineData("rd_btn_sigcb400", "sigcb240.txt", "Arquivo incompatível com o layout selecionado")]
         [InlineData("rd_btn_siacc150", "sigcb240.txt", "Arquivo incompatível com o layout selecionado")]
-        public void FileOfOtherLayoutIsRefused(string layout, string file, string message)
+        public void ArquivoDeOutroLayoutERecusado(string layout, string file, string message)
         {
             string path = file == null ? Path.GetTempFileName() : Path.Combine(Dados, file);
             try
             {
-                using (var form = Open(layout))
-                using (WatchMessageBoxes(out List<string> shown))
+                using (var form = Abre(layout))
+                using (ObservaMensagens(out List<string> shown))
                 {
-                    Analyze(form, path);
+                    Analisa(form, path);
 
                     Assert.Equal(new[] { "Arquivo inválido", message }, shown);
-                    Assert.Null(Get<DataGridView>(form, "gridView").DataSource);
-                    Assert.Equal("0", Get<Label>(form, "txt_qtd_linhas_valor").Text);
-                    Assert.False(Get<Panel>(form, "pnl_aprovado").Visible);
-                    Assert.False(Get<Panel>(form, "pnl_reprovado").Visible);
+                    Assert.Null(Campo<DataGridView>(form, "gridView").DataSource);
+                    Assert.Equal("0", Campo<Label>(form, "txt_qtd_linhas_valor").Text);
+                    Assert.False(Campo<Panel>(form, "pnl_aprovado").Visible);
+                    Assert.False(Campo<Panel>(form, "pnl_reprovado").Visible);
                 }
             }
             finally
@@ -180,48 +180,48 @@ namespace Validadores.Tests
         }
 
         [Fact]
-        public void ChangingLayoutClearsTheResults()
+        public void TrocarLayoutLimpaOResultado()
         {
-            using (var form = Open("rd_btn_siacc150"))
+            using (var form = Abre("rd_btn_siacc150"))
             {
-                Analyze(form, Path.Combine(Dados, "siacc150.txt"));
-                ClickLine(form, 0);
+                Analisa(form, Path.Combine(Dados, "siacc150.txt"));
+                ClicaLinha(form, 0);
 
-                Get<RadioButton>(form, "rd_btn_sigcb400").Checked = true;
+                Campo<RadioButton>(form, "rd_btn_sigcb400").Checked = true;
 
-                Assert.False(Get<RadioButton>(form, "rd_btn_siacc150").Checked);
-                Assert.Equal("400", Get<Label>(form, "txt_tamanho_linha_valor").Text);
-                Assert.Equal("0", Get<Label>(form, "txt_qtd_linhas_valor").Text);
-                Assert.Equal("0", Get<Label>(form, "txt_tp_reg").Text);
-                Assert.Null(Get<DataGridView>(form, "gridView").DataSource);
-                Assert.Null(Get<DataGridView>(form, "analiseLinhaGrid").DataSource);
-                Assert.False(Get<Panel>(form, "pnl_aprovado").Visible);
+                Assert.False(Campo<RadioButton>(form, "rd_btn_siacc150").Checked);
+                Assert.Equal("400", Campo<Label>(form, "txt_tamanho_linha_valor").Text);
+                Assert.Equal("0", Campo<Label>(form, "txt_qtd_linhas_valor").Text);
+                Assert.Equal("0", Campo<Label>(form, "txt_tp_reg").Text);
+                Assert.Null(Campo<DataGridView>(form, "gridView").DataSource);
+                Assert.Null(Campo<DataGridView>(form, "analiseLinhaGrid").DataSource);
+                Assert.False(Campo<Panel>(form, "pnl_aprovado").Visible);
             }
         }
 
-        private static frm_principal Open(string layout)
+        private static frm_principal Abre(string layout)
         {
             var form = new frm_principal();
             form.Show();
             Application.DoEvents();
-            Get<RadioButton>(form, layout).Checked = true;
+            Campo<RadioButton>(form, layout).Checked = true;
             return form;
         }
 
-        private static void Analyze(frm_principal form, string path)
+        private static void Analisa(frm_principal form, string path)
         {
-            Get<OpenFileDialog>(form, "openFile_arquivo_seleciona").FileName = path;
-            Call(form, "btn_analisar_Click", null, EventArgs.Empty);
+            Campo<OpenFileDialog>(form, "openFile_arquivo_seleciona").FileName = path;
+            Chama(form, "btn_analisar_Click", null, EventArgs.Empty);
             Application.DoEvents();
         }
 
         /// <summary>Clicks a row of the file grid and returns the field table shown for it.</summary>
-        private static DataTable ClickLine(frm_principal form, int row)
+        private static DataTable ClicaLinha(frm_principal form, int row)
         {
-            var grid = Get<DataGridView>(form, "gridView");
+            var grid = Campo<DataGridView>(form, "gridView");
             grid.CurrentCell = grid.Rows[row].Cells[0];
-            Call(form, "gridView_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-            return (DataTable)Get<DataGridView>(form, "analiseLinhaGrid").DataSource;
+            Chama(form, "gridView_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            return (DataTable)Campo<DataGridView>(form, "analiseLinhaGrid").DataSource;
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace Validadores.Tests
         /// caption and text (Mono keeps it in msgbox_text) and closes it, so the modal loop
         /// returns.
         /// </summary>
-        private static Timer WatchMessageBoxes(out List<string> shown)
+        private static Timer ObservaMensagens(out List<string> shown)
         {
             var boxes = shown = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -238,7 +238,7 @@ namespace Validadores.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     boxes.Add(box.Text);
-                    boxes.Add(Get<string>(box, "msgbox_text"));
+                    boxes.Add(Campo<string>(box, "msgbox_text"));
                     box.Close();
                 }
             };
@@ -246,12 +246,12 @@ namespace Validadores.Tests
             return timer;
         }
 
-        private static T Get<T>(object target, string field)
+        private static T Campo<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
-        private static void Call(object target, string method, params object[] args)
+        private static void Chama(object target, string method, params object[] args)
         {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
