@@ -179,13 +179,15 @@ namespace ValidaRemessa
         }
 
         /// <summary>
-        /// Rows whose Resultado column (the eighth) holds a message are shown in red.
+        /// Rows whose Resultado column (the eighth) holds a message are shown in red. While the
+        /// DataSource is replaced, Mono removes the columns one by one and formats the cells left,
+        /// so the eighth column may already be gone.
         /// </summary>
         private void analiseLinhaGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             analiseLinhaGrid.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             e.CellStyle.ForeColor = Color.Black;
-            if (analiseLinhaGrid.Rows[e.RowIndex].Cells[7].Value.ToString() != String.Empty)
+            if (analiseLinhaGrid.Columns.Count == 8 && analiseLinhaGrid.Rows[e.RowIndex].Cells[7].Value.ToString() != String.Empty)
             {
                 e.CellStyle.ForeColor = Color.Red;
             }

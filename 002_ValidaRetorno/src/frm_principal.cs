@@ -351,6 +351,13 @@ namespace ValidaRetorno
 
             this.gridObservacao.Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.SortMode = DataGridViewColumnSortMode.NotSortable);
 
+            // While the DataSource is replaced, Mono removes the columns one by one and formats the
+            // cells left, so fewer than four columns may remain.
+            if (gridObservacao.Columns.Count < 4)
+            {
+                return;
+            }
+
             // The first three columns fit their content and the last takes the remaining width.
             gridObservacao.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             gridObservacao.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;

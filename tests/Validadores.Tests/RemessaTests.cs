@@ -215,12 +215,16 @@ namespace Validadores.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Clicks a row of the file grid and returns the field table shown for it.</summary>
+        /// <summary>
+        /// Clicks a row of the file grid, lets the window paint, and returns the field table shown
+        /// for it.
+        /// </summary>
         private static DataTable ClicaLinha(frm_principal form, int row)
         {
             var grid = Campo<DataGridView>(form, "gridView");
             grid.CurrentCell = grid.Rows[row].Cells[0];
             Chama(form, "gridView_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Application.DoEvents();
             return (DataTable)Campo<DataGridView>(form, "analiseLinhaGrid").DataSource;
         }
 

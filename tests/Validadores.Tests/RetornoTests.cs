@@ -105,6 +105,10 @@ namespace Validadores.Tests
             Assert.True(observacao.Visible);
             Assert.Equal(new object[] { "10", "Código da agência destino", "Numérico", "Verifica valores válidos" },
                 ((DataTable)observacao.DataSource).Rows.Cast<DataRow>().Single().ItemArray);
+
+            ClicaLinha(4);
+            Assert.False(observacao.Visible);
+            Assert.Equal("Detalhe - Segmento B", Texto("txt_tp_reg"));
         }
 
         [Fact]
