@@ -70,6 +70,10 @@ namespace ValidaRemessa
                 {
                     response = TipoDado.ALFANUMERICO;
                 }
+                catch (OverflowException)
+                {
+                    response = TipoDado.ALFANUMERICO;
+                }
             }
             else
             {
@@ -176,8 +180,7 @@ namespace ValidaRemessa
                 if (tipoEmpregar == TipoDado.ESPECIFICO & !this.getValorEsperado().Equals(valor))
                 {
 
-                    // Throws when the expected value is empty while the field differs from it.
-                    if (" ".Equals(this.getValorEsperado().Substring(0, 1)))
+                    if (this.getValorEsperado().StartsWith(" "))
                     {
                         return "Espaço(s) em branco";
                     }

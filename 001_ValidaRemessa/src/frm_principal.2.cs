@@ -356,11 +356,11 @@ namespace ValidaRemessa
             os.Rows.Add(validaCampos(qtdTitulosCobrança02, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
-            string[] febraban02 = { "Uso Exclusivo FEBRABAN/CNAB", "30", "35", "A", "      ", "Esperado: 6 espaços em branco" };
+            string[] febraban02 = { "Uso Exclusivo FEBRABAN/CNAB", "30", "35", "E", "      ", "Esperado: 6 espaços em branco" };
             os.Rows.Add(validaCampos(febraban02, linha));
 
             //Uso Exclusivo FEBRABAN/CNAB
-            string[] febraban03 = { "Uso Exclusivo FEBRABAN/CNAB", "36", "240", "A", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
+            string[] febraban03 = { "Uso Exclusivo FEBRABAN/CNAB", "36", "240", "E", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
             os.Rows.Add(validaCampos(febraban03, linha));
 
             //Verificação de Linha maior que o esperado
@@ -411,11 +411,11 @@ namespace ValidaRemessa
             erros += contaErros(dados, linha);
 
             //"Uso Exclusivo FEBRABAN/CNAB"
-            dados = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "30", "35", "A", "      ", "Esperado: 6 espaços em branco" };
+            dados = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "30", "35", "E", "      ", "Esperado: 6 espaços em branco" };
             erros += contaErros(dados, linha);
 
             //Uso Exclusivo FEBRABAN/CNAB
-            dados = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "36", "240", "A", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
+            dados = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "36", "240", "E", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
             erros += contaErros(dados, linha);
 
             //Verificação da quantidade de caracteres na linha
@@ -945,7 +945,7 @@ namespace ValidaRemessa
             os.Rows.Add(validaCampos(qtdTitulosCarteira01, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
-            string[] qtdTitulosCarteira02 = { "Uso Exclusivo FEBRABAN/CNAB", "233", "240", "A", "        ", "Esperado: 8 espaços em branco" };
+            string[] qtdTitulosCarteira02 = { "Uso Exclusivo FEBRABAN/CNAB", "233", "240", "E", "        ", "Esperado: 8 espaços em branco" };
             os.Rows.Add(validaCampos(qtdTitulosCarteira02, linha));
 
             //Verificação de Linha maior que o esperado

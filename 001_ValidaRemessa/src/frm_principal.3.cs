@@ -50,9 +50,8 @@ namespace ValidaRemessa
             string[] campo20 = { "Cód. Bco. Corresp. na Compensação", "210", "212", "E", "   ", "Esperado: 3 espaços em branco" };
 
             string[] campo21 = { "Nosso Nº no Banco Correspondente", "213", "232", "A" };
-            // Positions 233 to 240 give 8 characters, matching the 8 spaces. This field is typed
-            // "A" yet still carries an expected text.
-            string[] campo22 = { "Uso Exclusivo FEBRABAN/CNAB", "233", "240", "A", "        ", "Esperado: 8 espaços em branco" };
+            // Positions 233 to 240 give 8 characters, matching the 8 spaces.
+            string[] campo22 = { "Uso Exclusivo FEBRABAN/CNAB", "233", "240", "E", "        ", "Esperado: 8 espaços em branco" };
 
             erros += contaErros(campo01, linha);
             erros += contaErros(campo02, linha);
@@ -151,10 +150,10 @@ namespace ValidaRemessa
 
             string[] campo21 = { "Valor do Título", "193", "207", "N" };
             // Positions 208 to 209 give 2 characters, so the expected text is 2 spaces.
-            string[] campo22 = { "Uso Exclusivo CAIXA", "208", "209", "A", "  ", "Esperado: 2 espaços em branco" };
+            string[] campo22 = { "Uso Exclusivo CAIXA", "208", "209", "E", "  ", "Esperado: 2 espaços em branco" };
             // Positions 210 to 240 give 31 characters. The expected text must hold exactly 31
             // spaces to match the width.
-            string[] campo23 = { "Uso Exclusivo FEBRABAN/CNAB", "210", "240", "A", "                               ", "Esperado: 31 espaços em branco" };
+            string[] campo23 = { "Uso Exclusivo FEBRABAN/CNAB", "210", "240", "E", "                               ", "Esperado: 31 espaços em branco" };
 
             table.Rows.Add(validaCampos(campo01, linha));
             table.Rows.Add(validaCampos(campo02, linha));
@@ -241,8 +240,8 @@ namespace ValidaRemessa
             string[] campo20 = { "Identificação Manutenção", "192", "192", "N" };
 
             string[] campo21 = { "Valor do Título", "193", "207", "N" };
-            string[] campo22 = { "Uso Exclusivo CAIXA", "208", "209", "A", "  ", "Esperado: 2 espaços em branco" };
-            string[] campo23 = { "Uso Exclusivo FEBRABAN/CNAB", "210", "240", "A", "                               ", "Esperado: 31 espaços em branco" };
+            string[] campo22 = { "Uso Exclusivo CAIXA", "208", "209", "E", "  ", "Esperado: 2 espaços em branco" };
+            string[] campo23 = { "Uso Exclusivo FEBRABAN/CNAB", "210", "240", "E", "                               ", "Esperado: 31 espaços em branco" };
 
             erros += contaErros(campo01, linha);
             erros += contaErros(campo02, linha);
@@ -331,7 +330,7 @@ namespace ValidaRemessa
 
             // Positions 230 to 240 give 11 characters, matching the 11 spaces. Together with the
             // fields before it, the layout covers 1 to 240 with no gaps.
-            string[] campo21 = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A", "           ", "Esperado: 11 espaços em branco" };
+            string[] campo21 = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "E", "           ", "Esperado: 11 espaços em branco" };
 
             table.Rows.Add(validaCampos(campo01, linha));
             table.Rows.Add(validaCampos(campo02, linha));
@@ -406,7 +405,7 @@ namespace ValidaRemessa
             string[] campo19 = { "Mensagem 4", "140", "179", "A" };
             string[] campo20 = { "E-mail sacado", "180", "229", "A" };
 
-            string[] campo21 = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A", "           ", "Esperado: 11 espaços em branco" };
+            string[] campo21 = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "E", "           ", "Esperado: 11 espaços em branco" };
 
             erros += contaErros(campo01, linha);
             erros += contaErros(campo02, linha);

@@ -465,19 +465,17 @@ namespace ValidaRemessa
             string[] campo109 = new string[] { "Tipo de Registro 2 do Modelo 13/18", "20", "20", "N" };
             // The first product runs 21..125 and the second 126..230. Each block is 5+70+15+15
             // characters, so both blocks are 105 wide.
-            string[] campo110 = new string[] { "Quantidade de Produtos", "21", "25", "A" };
+            string[] campo110 = new string[] { "Quantidade de Produtos", "21", "25", "N" };
             string[] campo111 = new string[] { "Discriminação do Produto", "26", "95", "A" };
-            string[] campo112 = new string[] { "Preço Unitário do Produto", "96", "110", "A" };
-            string[] campo113 = new string[] { "Preço Total", "111", "125", "A" };
-            string[] campo114 = new string[] { "Quantidade de Produtos", "126", "130", "A" };
+            string[] campo112 = new string[] { "Preço Unitário do Produto", "96", "110", "N" };
+            string[] campo113 = new string[] { "Preço Total", "111", "125", "N" };
+            string[] campo114 = new string[] { "Quantidade de Produtos", "126", "130", "N" };
             string[] campo115 = new string[] { "Discriminação do Produto", "131", "200", "A" };
-            // The type codes of the second block are set field by field. They do not copy the
-            // first block.
             string[] campo116 = new string[] { "Preço Unitário do Produto", "201", "215", "N" };
             string[] campo117 = new string[] { "Preço Total", "216", "230", "N" };
             // The filler here covers only 231..240, because the two product blocks reach position
             // 230.
-            string[] campo118 = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "231", "240", "N" };
+            string[] campo118 = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "231", "240", "A" };
 
             resultado.Rows.Add(validaCampos(campo101, linha));
             resultado.Rows.Add(validaCampos(campo102, linha));
@@ -524,15 +522,15 @@ namespace ValidaRemessa
             string[] campo107 = new string[] { "Código de Movimento Remessa", "16", "17", "N" };
             string[] campo108 = new string[] { "Identificação Registro Opcional", "18", "19", "N" };
             string[] campo109 = new string[] { "Tipo de Registro 2 do Modelo 13/18", "20", "20", "N" };
-            string[] campo110 = new string[] { "Quantidade de Produtos", "21", "25", "A" };
+            string[] campo110 = new string[] { "Quantidade de Produtos", "21", "25", "N" };
             string[] campo111 = new string[] { "Discriminação do Produto", "26", "95", "A" };
-            string[] campo112 = new string[] { "Preço Unitário do Produto", "96", "110", "A" };
-            string[] campo113 = new string[] { "Preço Total", "111", "125", "A" };
-            string[] campo114 = new string[] { "Quantidade de Produtos", "126", "130", "A" };
+            string[] campo112 = new string[] { "Preço Unitário do Produto", "96", "110", "N" };
+            string[] campo113 = new string[] { "Preço Total", "111", "125", "N" };
+            string[] campo114 = new string[] { "Quantidade de Produtos", "126", "130", "N" };
             string[] campo115 = new string[] { "Discriminação do Produto", "131", "200", "A" };
             string[] campo116 = new string[] { "Preço Unitário do Produto", "201", "215", "N" };
             string[] campo117 = new string[] { "Preço Total", "216", "230", "N" };
-            string[] campo118 = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "231", "240", "N" };
+            string[] campo118 = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "231", "240", "A" };
 
             nErro += contaErros(campo101, linha);
             nErro += contaErros(campo102, linha);
@@ -584,7 +582,7 @@ namespace ValidaRemessa
             string[] campo111 = new string[] { "Grupo do Consórcio", "61", "70", "A" };
             string[] campo112 = new string[] { "Quota do Consórcio", "71", "80", "A" };
             string[] campo113 = new string[] { "Prazo do Consórcio", "81", "100", "A" };
-            string[] campo114 = new string[] { "Bem Objeto do Consórcio", "101", "130", "N" };
+            string[] campo114 = new string[] { "Bem Objeto do Consórcio", "101", "130", "A" };
             string[] campo115 = new string[] { "Valor Atual do Bem", "131", "145", "N" };
             // The three counts of goods, at 146..148, 149..151 and 152..154, are each 3 digits.
             string[] campo116 = new string[] { "Quantidade de Bens Entregues", "146", "148", "N" };

@@ -35,7 +35,7 @@ namespace ValidaRemessa {
             String[] f011_no_grupo_cons = { "Grupo do Consórcio", "61", "70", "A" };
             String[] f012_quota_cons = { "Quota do Consórcio", "71", "80", "A" };
             String[] f013_prazo_cons = { "Prazo do Consórcio", "81", "100", "A" };
-            String[] f014_bem_obj_consorcio = { "Bem Objeto do Consórcio", "101", "130", "N" };
+            String[] f014_bem_obj_consorcio = { "Bem Objeto do Consórcio", "101", "130", "A" };
             String[] f015_valor_atual_bem = { "Valor Atual do Bem","131","145","N" };
             String[] f016_qtd_bens_entreg = { "Quantidade de Bens Entregues", "146", "148", "N" };
             String[] f017_qtd_bens_distrib = { "Quantidade de Bens Distribuídos", "149", "151", "N" };
@@ -310,9 +310,8 @@ namespace ValidaRemessa {
             String[] f029_juro_multa_percentual = { "Juros / Multa - Percentual", "206", "210", "N" };
             String[] f030_valor_cobrado = { "Valor Cobrado - Valor", "211", "224", "N" };
             String[] f031_valor_cobrado_percentual = { "Valor Cobrado - Percentual", "225", "229", "N" };
-            // Columns 230 to 240 close the line, 11 columns. The type here is the one given to
-            // validaCampos, and the shown code sets it as N.
-            String[] f032_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "N" };
+            // Columns 230 to 240 close the line, 11 columns.
+            String[] f032_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A" };
 
             // Rows are added in layout order, one per field.
             tabela.Rows.Add(validaCampos(f001_codigo_banco_na_compensacao, linha));
@@ -396,7 +395,7 @@ namespace ValidaRemessa {
             String[] f029_juro_multa_percentual = { "Juros / Multa - Percentual", "206", "210", "N" };
             String[] f030_valor_cobrado = { "Valor Cobrado - Valor", "211", "224", "N" };
             String[] f031_valor_cobrado_percentual = { "Valor Cobrado - Percentual", "225", "229", "N" };
-            String[] f032_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "N" };
+            String[] f032_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A" };
 
             // Each field adds its own error count. A line longer than 240 adds one more below.
             resultado += contaErros(f001_codigo_banco_na_compensacao,linha);

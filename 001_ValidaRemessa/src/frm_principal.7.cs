@@ -352,7 +352,7 @@ namespace ValidaRemessa
             String[] campo13= {"Quantidade Solicitada", "201", "204", "N"};
             String[] campo14= {"Código do Erro", "205", "207", "N"};
             // The last field starts at 208 and ends at 240.
-            String[] campo15= {"Uso Exclusivo FEBRABAN/CNAB", "208", "240", "A", "                                ", "Esperado: 32 espaços em branco"};
+            String[] campo15= {"Uso Exclusivo FEBRABAN/CNAB", "208", "240", "E", "                                 ", "Esperado: 33 espaços em branco"};
 
             //inserir na tabela as splits em campos
             dtLinha.Rows.Add(validaCampos(campo1, linha));
@@ -422,7 +422,7 @@ namespace ValidaRemessa
             String[] campo12 ={ "Descrição da Solicitação", "41", "200", "A" };
             String[] campo13 ={ "Quantidade Solicitada", "201", "204", "N" };
             String[] campo14 ={ "Código do Erro", "205", "207", "N" };
-            String[] campo15 ={ "Uso Exclusivo FEBRABAN/CNAB", "208", "240", "A", "                                ", "Esperado: 32 espaços em branco" };
+            String[] campo15 ={ "Uso Exclusivo FEBRABAN/CNAB", "208", "240", "E", "                                 ", "Esperado: 33 espaços em branco" };
 
             // The total is the sum over all 15 fields, in table order.
             countErros +=

@@ -337,10 +337,10 @@ namespace ValidaRemessa
         {
             int tamLinha = linha.Length;
             // Column 19 (0-based index 18) is the company-segment digit; it decides the layout of
-            // columns 33-56 below. A line shorter than 19 characters makes Substring throw, and a
-            // non-digit there makes Int32.Parse throw a FormatException, so a malformed K line
-            // aborts the analysis before any row is built.
-            int tipoCodigoBarras = Int32.Parse(linha.Substring(18, 1));
+            // columns 33-56 below. A line shorter than 19 characters or a non-digit there gives 0,
+            // the last branch, and the "Código Segmento Empresa" row reports the field.
+            int tipoCodigoBarras;
+            Int32.TryParse(linha.Length > 18 ? linha.Substring(18, 1) : "", out tipoCodigoBarras);
 
             DataTable dtResultado = new DataTable();
             dtResultado.Columns.AddRange(new DataColumn[] {new DataColumn("Descrição"),
@@ -480,7 +480,8 @@ namespace ValidaRemessa
             // Same parse as in the analysis method: the branch chosen here has to match it
             // exactly, or the error count and the table rows for the same line describe different
             // fields.
-            int tipoCodigoBarras = Int32.Parse(linha.Substring(18, 1));
+            int tipoCodigoBarras;
+            Int32.TryParse(linha.Length > 18 ? linha.Substring(18, 1) : "", out tipoCodigoBarras);
 
             #region CAMPOS
             string[] codBanco = new string[] { "Código do Banco", "1", "3", "E", "104", "Esperado: 104" };

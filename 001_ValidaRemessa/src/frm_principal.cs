@@ -275,7 +275,7 @@ namespace ValidaRemessa
                 }
 
                 // 240 and 400 layouts begin each record with a digit, the 150 layouts with a letter.
-                if (!Int32.TryParse(lines.First().Substring(0, 1), out _) && !Int32.TryParse(lines.Last().Substring(0, 1), out _))
+                if (!Int32.TryParse(lines.First().PadRight(1).Substring(0, 1), out _) && !Int32.TryParse(lines.Last().PadRight(1).Substring(0, 1), out _))
                 {
                     if (rd_btn_sigcb240.Checked || rd_btn_sigcb400.Checked || rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
                     {
@@ -308,7 +308,7 @@ namespace ValidaRemessa
                     return;
                 }
 
-                if (Int32.TryParse(lines.First().Substring(0, 1), out _) && Int32.TryParse(lines.Last().Substring(0, 1), out _) && (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
+                if (Int32.TryParse(lines.First().PadRight(1).Substring(0, 1), out _) && Int32.TryParse(lines.Last().PadRight(1).Substring(0, 1), out _) && (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
                 {
                     MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
                     return;
@@ -316,10 +316,11 @@ namespace ValidaRemessa
 
                 // The layout version sits at positions 80 and 81 of the header. analisaLinha and
                 // contemErros read it back from the label for records E, so it is stored before
-                // the grid is built.
+                // the grid is built. A shorter header leaves it empty, and records E show as not
+                // identified.
                 if (rd_btn_sicov150.Checked)
                 {
-                    txt_versao_layout.Text = lines.First().Substring(79, 2);
+                    txt_versao_layout.Text = lines.First().Length > 80 ? lines.First().Substring(79, 2) : "";
                 }
 
                 carregaGrid(lines);

@@ -115,13 +115,13 @@ namespace ValidaRetorno
                 acFiller4SegmentoK = new string[] { "Filler", "144", "154", "0", "0", "" };
 
                 //'Data da Efetivação',155,162,0,0,''
-                acDataEfetivacaoSegmentoK = new string[] { "Data da efetivação", "155", "162", "0", "0", "" };
+                acDataEfetivacaoSegmentoK = new string[] { "Data da efetivação", "155", "162", "0", "0", "Data da efetivação do pagamento" };
 
                 //'Valor da Efetivação',163,177,0,0,''
-                acValorEfetivacaoSegmentoK = new string[] { "Valor da efetivação", "163", "177", "0", "0", "Data da efetivação do pagamento" };
+                acValorEfetivacaoSegmentoK = new string[] { "Valor da efetivação", "163", "177", "0", "0", "Valor efetivo do pagamento" };
 
                 //'Outras Informações',178,217,0,0,''
-                acInfComplementaresSegmentoK = new string[] { "Outras informações", "178", "217", "0", "0", "Valor efetivo do pagamento" };
+                acInfComplementaresSegmentoK = new string[] { "Outras informações", "178", "217", "0", "0", "" };
 
                 //'Uso Febraban',218,229,0,0,''
                 acFebrabanSegmentoK = new string[] { "Uso FEBRABAN", "218", "229", "0", "0", "" };
@@ -194,13 +194,13 @@ namespace ValidaRetorno
                 acFiller4SegmentoK = new string[] { "Filler", "144", "154", "0", "0", "" };
 
                 //'Data da Efetivação',155,162,0,0,''
-                acDataEfetivacaoSegmentoK = new string[] { "Data da efetivação", "155", "162", "0", "0", "" };
+                acDataEfetivacaoSegmentoK = new string[] { "Data da efetivação", "155", "162", "0", "0", "Data da efetivação do pagamento" };
 
                 //'Valor da Efetivação',163,177,0,0,''
-                acValorEfetivacaoSegmentoK = new string[] { "Valor da efetivação", "163", "177", "0", "0", "Data da efetivação do pagamento" };
+                acValorEfetivacaoSegmentoK = new string[] { "Valor da efetivação", "163", "177", "0", "0", "Valor efetivo do pagamento" };
 
                 //'Outras Informações',178,217,0,0,''
-                acInfComplementaresSegmentoK = new string[] { "Outras informações", "178", "217", "0", "0", "Valor efetivo do pagamento" };
+                acInfComplementaresSegmentoK = new string[] { "Outras informações", "178", "217", "0", "0", "" };
 
                 //'Uso Febraban',218,229,0,0,''
                 acFebrabanSegmentoK = new string[] { "Uso FEBRABAN", "218", "229", "0", "0", "" };

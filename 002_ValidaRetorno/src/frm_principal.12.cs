@@ -117,7 +117,7 @@ namespace ValidaRetorno
 
             string[] agencia_debito = { "Agência para débito", "27", "30", "0", "0", "" };
 
-            string[] id_no_banco = { "Identificação do cliente no Banco", "31", "42", "0", "0", "" };
+            string[] id_no_banco = { "Identificação do cliente no Banco", "31", "44", "0", "0", "" };
 
             // The fifth slot, "5", is a code that descricaoSegmentoBACC150 recognises and answers
             // with an empty description.
@@ -323,7 +323,7 @@ namespace ValidaRetorno
 
             string[] msg_informativa = { "Mensagem informativa", "2", "27", "0", "0", "Mensagem informativa" };
 
-            string[] filler = { "Filler", "27", "150", "0", "0", "" };
+            string[] filler = { "Filler", "28", "150", "0", "0", "" };
 
 
             retorno.Rows.Add(validaCampos(codigo_registro, linha, "ACC150", "SegmentoJ"));

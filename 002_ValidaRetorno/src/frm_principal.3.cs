@@ -623,7 +623,7 @@ namespace ValidaRetorno
             string[] campo008 = { "Quantidade de Títulos em Cobrança", "47", "52", "0", "0", "" };
             string[] campo009 = { "Valor Total dos Títulos em Carteiras", "53", "69", "0", "0", "" };
             string[] campo010 = { "Quantidade de Títulos em Cobrança", "70", "75", "0", "0", "" };
-            string[] campo011 = { "Quantidade de Títulos em Carteiras", "76", "92", "0", "0", "" };
+            string[] campo011 = { "Valor Total dos Títulos em Carteiras", "76", "92", "0", "0", "" };
             string[] campo012 = { "Uso Exclusivo FEBRABA/CNAB", "93", "123", "0", "0", "" };
             string[] campo013 = { "Uso Exclusivo FEBRABAN/CNAB", "124", "240", "0", "0", "" };
 

@@ -881,8 +881,7 @@ namespace ValidaRetorno
                 case "BC":
                     saida = new object[] { codigo + " - Nosso número inválido", 1 };
                     break;
-                // BD and BE are confirmations and carry 0, while BF is flagged 1 as the code
-                // stands.
+                // BD, BE and BF are confirmations and carry 0.
                 case "BD":
                     saida = new object[] { codigo + " - Inclusão efetuada com sucesso", 0 };
                     break;
@@ -890,7 +889,7 @@ namespace ValidaRetorno
                     saida = new object[] { codigo + " - Alteração efetuada com sucesso", 0 };
                     break;
                 case "BF":
-                    saida = new object[] { codigo + " - Exclusão efetuada com sucesso", 1 };
+                    saida = new object[] { codigo + " - Exclusão efetuada com sucesso", 0 };
                     break;
                 case "BG":
                     saida = new object[] { codigo + " - Agência/conta impedida legalmente", 1 };

@@ -151,7 +151,7 @@ namespace ValidaRetorno
             String[] campos20 = { "Valor da Mora", "181", "195", "0", "0", "" };
             String[] campos21 = { "Valor da Multa", "196", "210", "0", "0", "" };
             String[] campos22 = { "Código Documento Favorecido", "211", "225", "0", "0", "" };
-            String[] campos23 = { "Ocorrências", "226", "240", "0", "0", "" };
+            String[] campos23 = { "Ocorrências", "226", "240", "1", "0", "" };
             // Rows are added in field order, so the table lists fields in the same order as they
             // appear in the line.
             dtbResultado.Rows.Add(validaCampos(campos0, linha, "ACC240", "SegmentoB"));
@@ -178,11 +178,13 @@ namespace ValidaRetorno
             dtbResultado.Rows.Add(validaCampos(campos21, linha, "ACC240", "SegmentoB"));
             dtbResultado.Rows.Add(validaCampos(campos22, linha, "ACC240", "SegmentoB"));
             dtbResultado.Rows.Add(validaCampos(campos23, linha, "ACC240", "SegmentoB"));
-            // Index 3 of each field array starts as "0" and is read only after validaCampos has
-            // run. Arrays are passed by reference, so only a write by validaCampos into this same
-            // array can turn it into "1". When it is "1", this method does nothing further with
-            // the occurrences shown.
-            if (!campos23[3].Equals("1")) //limpa as ocorrências se não houver nenhuma
+            // Index 3 of the occurrences field is the flag. "1" sends the line to
+            // verificaOcorrencia240, as in segments A and K.
+            if (campos23[3].Equals("1"))
+            {
+                verificaOcorrencia240(linha);
+            }
+            else //limpa as ocorrências se não houver nenhuma
             {
                 limpaOcorrencias();
             }

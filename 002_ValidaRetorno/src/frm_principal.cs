@@ -656,7 +656,7 @@ namespace ValidaRetorno
 
                 int lineCount = lines.Count();
 
-                if (rd_btn_sicov150.Checked && lineCount > 0)
+                if (rd_btn_sicov150.Checked && lineCount > 0 && lines.First().Length > 80)
                 {
                     // The layout version sits at positions 80 and 81 of the header. It is stored
                     // in the label because totalErros reads it back from there to choose how to
@@ -672,7 +672,7 @@ namespace ValidaRetorno
 
                 // 240 and 400 layouts begin each record with a digit. A file whose first and last
                 // lines both start with a non-digit is rejected for those layouts.
-                if (!Int32.TryParse(lines.First().Substring(0, 1), out _) && !Int32.TryParse(lines.Last().Substring(0, 1), out _))
+                if (!Int32.TryParse(lines.First().PadRight(1).Substring(0, 1), out _) && !Int32.TryParse(lines.Last().PadRight(1).Substring(0, 1), out _))
                 {
                     if (rd_btn_sigcb240.Checked || rd_btn_sigcb400.Checked || rd_btn_siacc240.Checked || rd_btn_siacc240_2.Checked)
                     {
@@ -710,9 +710,17 @@ namespace ValidaRetorno
                     return;
                 }
 
+                // The 150 layouts read the file identification and the layout version from the
+                // header, up to position 81.
+                if (lines.First().Length < 81 && (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
+                {
+                    MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
+                    return;
+                }
+
                 // The 150 layouts are the reverse of the digit test above. A file whose first and
                 // last lines both start with a digit is rejected for them.
-                if (Int32.TryParse(lines.First().Substring(0, 1), out _) && Int32.TryParse(lines.Last().Substring(0, 1), out _) && (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
+                if (Int32.TryParse(lines.First().PadRight(1).Substring(0, 1), out _) && Int32.TryParse(lines.Last().PadRight(1).Substring(0, 1), out _) && (rd_btn_siacc150.Checked || rd_btn_sicov150.Checked))
                 {
                     MessageBox.Show("Arquivo incompatível com o layout selecionado", "Arquivo inválido");
                     return;
@@ -863,7 +871,7 @@ namespace ValidaRetorno
                 {
                     if (Int32.TryParse(linha.Substring(7, 1), out _))
                     {
-                        // In ACC240, file headers (0), batch headers (1) and A, J and K
+                        // In ACC240, file headers (0), batch headers (1) and A, B, J and K
                         // details are checked.
                         if (Int32.Parse(linha.Substring(7, 1)) == 0)
                         {
@@ -875,7 +883,7 @@ namespace ValidaRetorno
                         }
                         else if (Int32.Parse(linha.Substring(7, 1)) == 3)
                         {
-                            if (linha.Substring(13, 1) == "A")
+                            if (linha.Substring(13, 1) == "A" || linha.Substring(13, 1) == "B")
                             {
                                 qtErros += contaErros240(linha);
                             }

@@ -100,7 +100,9 @@ namespace Validadores.Tests
         [Theory]
         [InlineData("rd_btn_sigcb240", "sigcb240.txt", 16, 101, "X", "TIPO")]
         [InlineData("rd_btn_siacc240_2", "siacc240.txt", 3, 120, "X", "TIPO")]
+        [InlineData("rd_btn_siacc240", "siacc240.txt", 7, 19, "X", "TIPO")]
         [InlineData("rd_btn_sigcb400", "sigcb400.txt", 2, 401, "X", "Tamanho da linha maior que o esperado")]
+        [InlineData("rd_btn_sigcb400", "sigcb400.txt", 3, 395, "X", "TIPO")]
         [InlineData("rd_btn_siacc150", "siacc150.txt", 1, 43, "105", "Esperado: 104")]
         [InlineData("rd_btn_sicov150", "sicov150.txt", 1, 23, " ", "ALINHAMENTO")]
         public void LinhaComErroEApontadaEFiltrada(string layout, string file, int lineNumber, int column, string text, string result)

@@ -74,6 +74,7 @@ namespace Validadores.Tests
         [InlineData("rd_btn_sigcb240", "sigcb240.txt", 3, 33, "Detalhe - Segmento T", "AA - Cód Desconto Preenchido, Obrig Data e Valor/Perc", "1")]
         [InlineData("rd_btn_sigcb240", "sigcb240.txt", 1, 25, "Header", "Sem ocorrências", "0")]
         [InlineData("rd_btn_siacc240", "siacc240.txt", 3, 36, "Detalhe - Segmento A", "AG - Agência/Conta corrente/DV inválido", "1")]
+        [InlineData("rd_btn_siacc240", "siacc240.txt", 4, 24, "Detalhe - Segmento B", "BF - Exclusão efetuada com sucesso", "0")]
         [InlineData("rd_btn_siacc240", "siacc240.txt", 8, 18, "Detalhe - Segmento J52", "Sem ocorrências", "0")]
         [InlineData("rd_btn_sigcb400", "sigcb400.txt", 2, 40, "Detalhe Tipo 1", "01 - Movimento sem Beneficiário Correspondente", "1")]
         [InlineData("rd_btn_sigcb400", "sigcb400.txt", 4, 6, "Trailer", "Sem ocorrências", "0")]
@@ -129,11 +130,21 @@ namespace Validadores.Tests
         [InlineData("rd_btn_sigcb240", "siacc150.txt", Incompativel)]
         [InlineData("rd_btn_sigcb400", "sigcb240.txt", Incompativel)]
         [InlineData("rd_btn_siacc150", "sigcb240.txt", Incompativel)]
+        [InlineData("rd_btn_sicov150", "sicov150_curto.txt", Incompativel)]
         public void AnalisarRecusaArquivoVazioOuDeOutroLayout(string layout, string arquivo, string mensagem)
         {
             Assert.Equal(new[] { "Arquivo inválido", mensagem }, Analisa(layout, arquivo));
             Assert.Null(Grid().DataSource);
             Assert.Equal("0", Texto("txt_qtd_linhas_valor"));
+        }
+
+        [Fact]
+        public void Siacc150ComLinhaEmBrancoNoFimEAnalisado()
+        {
+            Assert.Null(Analisa("rd_btn_siacc150", "siacc150_linha_branca.txt"));
+
+            Assert.Equal(new[] { "9", "1", "EMPRESA TESTE 150" }, new[] { "txt_qtd_linhas_valor", "txt_qnt_erros", "txt_nome_empresa" }.Select(Texto));
+            Assert.Equal(8, Grid().Rows.Count);
         }
 
         [Fact]
