@@ -27,34 +27,34 @@ namespace ValidaRemessa
             // Both ends count, so positions 5 to 9 give a width of 5.
             this.tamanho = (this.posicaoFinal - this.posicaoInicial) + 1;
             // Positions are 1-based while Substring is 0-based; position 5 starts at index 4.
-            var pos1 = this.posicaoInicial - 1;
-            string str = null;
+            int indiceInicial = this.posicaoInicial - 1;
+            string valor;
             try
             {
                 if (string.IsNullOrEmpty(this.linha))
                 {
                     // An empty or null line gives "0" instead of a cut value, and getTipo then
                     // reports INDEFINIDO for it.
-                    str = "0";
+                    valor = "0";
                 }
                 else
                 {
-                    str = this.linha.Substring(pos1, this.tamanho);
+                    valor = this.linha.Substring(indiceInicial, this.tamanho);
                 }
             }
             catch (ArgumentOutOfRangeException)
             {
                 // A field that runs past the end of the line (or starts before position 1) yields
                 // this marker, which getErro and hasErro compare against.
-                str = "**FORA DA LINHA**";
+                valor = "**FORA DA LINHA**";
             }
-            return str;
+            return valor;
         }
 
         public TipoDado getTipo()
         {
             string valor = this.getValor();
-            TipoDado response;
+            TipoDado tipo;
 
             if (!string.IsNullOrEmpty(this.linha))
             {
@@ -64,23 +64,23 @@ namespace ValidaRemessa
                     // surrounding spaces; anything else, or an overflow, is treated as
                     // alphanumeric.
                     long.Parse(valor);
-                    response = TipoDado.NUMERO;
+                    tipo = TipoDado.NUMERO;
                 }
                 catch (FormatException)
                 {
-                    response = TipoDado.ALFANUMERICO;
+                    tipo = TipoDado.ALFANUMERICO;
                 }
                 catch (OverflowException)
                 {
-                    response = TipoDado.ALFANUMERICO;
+                    tipo = TipoDado.ALFANUMERICO;
                 }
             }
             else
             {
-                response = TipoDado.INDEFINIDO;
+                tipo = TipoDado.INDEFINIDO;
             }
 
-            return response;
+            return tipo;
         }
 
         /// <summary>
@@ -109,15 +109,7 @@ namespace ValidaRemessa
         }
         public TipoDado getTipoEsperado()
         {
-
-            if (this.tipoEsperado != TipoDado.INDEFINIDO)
-            {
-                return this.tipoEsperado;
-            }
-            else
-            {
-                return this.tipoEsperado;
-            }
+            return this.tipoEsperado;
         }
 
         public void setValorEsperado(String pValorEsperado)
@@ -143,30 +135,30 @@ namespace ValidaRemessa
 
         public string getStrTipoEsperado()
         {
-            string response = "*";
+            string descricaoTipo = "*";
 
             if (TipoDado.ALFANUMERICO == this.tipoEsperado)
             {
-                response = "ALFANUMÉRICO";
+                descricaoTipo = "ALFANUMÉRICO";
             }
             else if (TipoDado.ESPECIFICO == this.tipoEsperado)
             {
-                response = "PADRÃO";
+                descricaoTipo = "PADRÃO";
             }
             else
             {
                 // INDEFINIDO also lands here and shows as "NÚMERO".
-                response = "NÚMERO";
+                descricaoTipo = "NÚMERO";
             }
-            return response;
+            return descricaoTipo;
         }
 
         public string getErro()
         {
 
             string valor = this.getValor();
-            TipoDado tipoADD = this.getTipo();
-            TipoDado tipoEmpregar = this.getTipoEsperado();
+            TipoDado tipoEncontrado = this.getTipo();
+            TipoDado tipoEsperado = this.getTipoEsperado();
 
 
             // The order of checks matters: a short line is reported before value, type or padding
@@ -177,7 +169,7 @@ namespace ValidaRemessa
             }
             else
             {
-                if (tipoEmpregar == TipoDado.ESPECIFICO & !this.getValorEsperado().Equals(valor))
+                if (tipoEsperado == TipoDado.ESPECIFICO & !this.getValorEsperado().Equals(valor))
                 {
 
                     if (this.getValorEsperado().StartsWith(" "))
@@ -190,9 +182,9 @@ namespace ValidaRemessa
                     }
 
                 }
-                else if ((tipoEmpregar != TipoDado.INDEFINIDO & tipoEmpregar != TipoDado.ESPECIFICO) & tipoEmpregar != tipoADD)
+                else if ((tipoEsperado != TipoDado.INDEFINIDO & tipoEsperado != TipoDado.ESPECIFICO) & tipoEsperado != tipoEncontrado)
                 {
-                    if (tipoEmpregar.Equals(TipoDado.ALFANUMERICO) & tipoADD.Equals(TipoDado.NUMERO))
+                    if (tipoEsperado.Equals(TipoDado.ALFANUMERICO) & tipoEncontrado.Equals(TipoDado.NUMERO))
                     {
                         return "Atenção. Apenas números obtidos em campo alfanumérico";
                     }
@@ -217,8 +209,8 @@ namespace ValidaRemessa
         {
 
             string valor = this.getValor();
-            TipoDado tipoADD = this.getTipo();
-            TipoDado tipoEmpregar = this.getTipoEsperado();
+            TipoDado tipoEncontrado = this.getTipo();
+            TipoDado tipoEsperado = this.getTipoEsperado();
 
 
             if (valor.Equals("**FORA DA LINHA**"))
@@ -227,13 +219,13 @@ namespace ValidaRemessa
             }
             else
             {
-                if (tipoEmpregar == TipoDado.ESPECIFICO & !this.getValorEsperado().Equals(valor))
+                if (tipoEsperado == TipoDado.ESPECIFICO & !this.getValorEsperado().Equals(valor))
                 {
 
                     return true;
 
                 }
-                else if ((tipoEmpregar != TipoDado.INDEFINIDO & tipoEmpregar != TipoDado.ESPECIFICO) & tipoEmpregar != tipoADD)
+                else if ((tipoEsperado != TipoDado.INDEFINIDO & tipoEsperado != TipoDado.ESPECIFICO) & tipoEsperado != tipoEncontrado)
                 {
                     return true;
                 }

@@ -72,7 +72,7 @@ namespace ValidaRemessa
             form.Show();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void frm_principal_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
@@ -430,11 +430,10 @@ namespace ValidaRemessa
                 // instead of reaching the user.
                 try
                 {
-                    int n;
                     // Index 7 is column 8 of the 240-column layout, the record type. TryParse
                     // filters out non-digit characters so the Parse in the switch cannot fail on
                     // them. A line shorter than 8 characters throws here and goes to the catch.
-                    bool isNumeric = int.TryParse(linhaSelecionada.Substring(7, 1), out n);
+                    bool isNumeric = int.TryParse(linhaSelecionada.Substring(7, 1), out _);
                     if (isNumeric)
                     {
                         switch (int.Parse(linhaSelecionada.Substring(7, 1)))
@@ -641,10 +640,9 @@ namespace ValidaRemessa
             {
                 try
                 {
-                    int n;
                     // The same column 8 record type check as in the SIGCB 240 branch, including
                     // the catch for lines that are too short.
-                    bool isNumeric = int.TryParse(linhaSelecionada.Substring(7, 1), out n);
+                    bool isNumeric = int.TryParse(linhaSelecionada.Substring(7, 1), out _);
                     if (isNumeric)
                     {
                         switch (int.Parse(linhaSelecionada.Substring(7, 1)))
@@ -751,10 +749,9 @@ namespace ValidaRemessa
             {
                 try
                 {
-                    int n;
                     // In the 400-column layout the record type is the first column, not column 8.
                     // An empty line throws here and goes to the catch as an unidentified record.
-                    bool isNumeric = int.TryParse(linhaSelecionada.Substring(0, 1), out n);
+                    bool isNumeric = int.TryParse(linhaSelecionada.Substring(0, 1), out _);
                     if (isNumeric)
                     {
                         switch (int.Parse(linhaSelecionada.Substring(0, 1)))
