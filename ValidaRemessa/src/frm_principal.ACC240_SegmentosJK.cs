@@ -107,9 +107,9 @@ namespace ValidaRemessa
             {
                 // The items follow the table's column order. The two int columns get int values,
                 // and the unused text columns get empty strings.
-                object[] proxim = new object[] { "Campo Fora da Linha", 241, tamLinha, "", (tamLinha - 240), "",
+                object[] campoForaLinha = new object[] { "Campo Fora da Linha", 241, tamLinha, "", (tamLinha - 240), "",
                                                  "", "Tamanho da linha maior que o esperado" };
-                dtResultado.Rows.Add(proxim);
+                dtResultado.Rows.Add(campoForaLinha);
             }
 
             return dtResultado;
@@ -263,9 +263,9 @@ namespace ValidaRemessa
 
             if (tamLinha > 240)
             {
-                object[] proxim = new object[] { "Campo Fora da Linha", 241, tamLinha, "", (tamLinha - 240), "",
+                object[] campoForaLinha = new object[] { "Campo Fora da Linha", 241, tamLinha, "", (tamLinha - 240), "",
                                                  "", "Tamanho da linha maior que o esperado" };
-                dtResultado.Rows.Add(proxim);
+                dtResultado.Rows.Add(campoForaLinha);
             }
 
             return dtResultado;
@@ -461,9 +461,9 @@ namespace ValidaRemessa
             // through the end of the line.
             if (tamLinha > 240)
             {
-                object[] proxim = new object[] { "Campo Fora da Linha", 241, tamLinha, "", (tamLinha - 240), "",
+                object[] campoForaLinha = new object[] { "Campo Fora da Linha", 241, tamLinha, "", (tamLinha - 240), "",
                                                  "", "Tamanho da linha maior que o esperado" };
-                dtResultado.Rows.Add(proxim);
+                dtResultado.Rows.Add(campoForaLinha);
             }
 
             return dtResultado;

@@ -106,7 +106,7 @@ namespace ValidaRemessa
 
         #endregion
 
-        #region Funcoes da linha TRAILLER DE LOTE do layout ACC240
+        #region Funcoes da linha TRAILER DE LOTE do layout ACC240
 
 
         /// <summary>
@@ -142,8 +142,8 @@ namespace ValidaRemessa
             string[] somaMoeda = { "Somatório Qtde Moeda", "42", "59", "N" };
             result.Rows.Add(validaCampos(somaMoeda, linha));
             // Columns 60 to 65 are six columns, matching the six zeros expected.
-            string[] avisoDebtido = { "Número Aviso Débito", "60", "65", "E", "000000", "Esperado: 000000" };
-            result.Rows.Add(validaCampos(avisoDebtido, linha));
+            string[] avisoDebito = { "Número Aviso Débito", "60", "65", "E", "000000", "Esperado: 000000" };
+            result.Rows.Add(validaCampos(avisoDebito, linha));
             // Columns 66 to 230 give 230 - 66 + 1 = 165 columns, so the string must hold exactly
             // 165 spaces, as the message says.
             string[] exclusivoFEBRABAN2 = { "Uso exclusivo FEBRABAN-2", "66", "230", "E", "                                                                                                                                                                     ", "Esperado: 165 espaços em branco" };
@@ -187,8 +187,8 @@ namespace ValidaRemessa
             totalErros = totalErros + contaErros(somaDocumentos, linha);
             string[] somaMoeda = { "Somatório Qtde Moeda", "42", "59", "N" };
             totalErros = totalErros + contaErros(somaMoeda, linha);
-            string[] avisoDebtido = { "Número Aviso Débito", "60", "65", "E", "000000", "Esperado: 000000" };
-            totalErros = totalErros + contaErros(avisoDebtido, linha);
+            string[] avisoDebito = { "Número Aviso Débito", "60", "65", "E", "000000", "Esperado: 000000" };
+            totalErros = totalErros + contaErros(avisoDebito, linha);
             string[] exclusivoFEBRABAN2 = { "Uso exclusivo FEBRABAN-2", "66", "230", "E", "                                                                                                                                                                     ", "Esperado: 165 espaços em branco" };
             totalErros = totalErros + contaErros(exclusivoFEBRABAN2, linha);
             string[] ocorrencias = { "Ocorrências", "231", "240", "E", "          ", "Esperado: 10 espaços em branco" };
@@ -204,7 +204,7 @@ namespace ValidaRemessa
         }
         #endregion
 
-        #region Funcoes da linha TRAILLER DE ARQUIVO do layout ACC240
+        #region Funcoes da linha TRAILER DE ARQUIVO do layout ACC240
 
 
         /// <summary>
@@ -230,14 +230,13 @@ namespace ValidaRemessa
             result.Rows.Add(validaCampos(tipoRegistro, linha));
             string[] exclusivoFEBRABAN = { "Uso exclusivo FEBRABAN", "9", "17", "E", "         ", "Esperado: 9 espaços em branco" };
             result.Rows.Add(validaCampos(exclusivoFEBRABAN, linha));
-            // The variable names are reused from the batch trailer, but here columns 18 to 23 hold
-            // the batch count and 24 to 29 hold the record count.
-            string[] qtdeRegistrosLote = { "Quantidade de Lotes no Arquivo", "18", "23", "N" };
-            result.Rows.Add(validaCampos(qtdeRegistrosLote, linha));
-            string[] somaDocumentos = { "Quantidade de Registro do Arquivo", "24", "29", "N" };
-            result.Rows.Add(validaCampos(somaDocumentos, linha));
-            string[] somaMoeda = { "Quantidade de Contas para Conciliação", "30", "35", "N" };
-            result.Rows.Add(validaCampos(somaMoeda, linha));
+            // Columns 18 to 23 hold the batch count and 24 to 29 hold the record count.
+            string[] qtdeLotesArquivo = { "Quantidade de Lotes no Arquivo", "18", "23", "N" };
+            result.Rows.Add(validaCampos(qtdeLotesArquivo, linha));
+            string[] qtdeRegistrosArquivo = { "Quantidade de Registro do Arquivo", "24", "29", "N" };
+            result.Rows.Add(validaCampos(qtdeRegistrosArquivo, linha));
+            string[] qtdeContasConciliacao = { "Quantidade de Contas para Conciliação", "30", "35", "N" };
+            result.Rows.Add(validaCampos(qtdeContasConciliacao, linha));
             // Columns 36 to 240 give 240 - 36 + 1 = 205 columns, so the string must hold 205
             // spaces. This field closes the line at column 240.
             string[] exclusivoFEBRABAN2 = { "Uso exclusivo FEBRABAN", "36", "240", "E", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
@@ -272,12 +271,12 @@ namespace ValidaRemessa
             totalErros = totalErros + contaErros(tipoRegistro, linha);
             string[] exclusivoFEBRABAN = { "Uso exclusivo FEBRABAN", "9", "17", "E", "         ", "Esperado: 9 espaços em branco" };
             totalErros = totalErros + contaErros(exclusivoFEBRABAN, linha);
-            string[] qtdeRegistrosLote = { "Quantidade de Lotes no Arquivo", "18", "23", "N" };
-            totalErros = totalErros + contaErros(qtdeRegistrosLote, linha);
-            string[] somaDocumentos = { "Quantidade de Registro do Arquivo", "24", "29", "N" };
-            totalErros = totalErros + contaErros(somaDocumentos, linha);
-            string[] somaMoeda = { "Quantidade de Contas para Conciliação", "30", "35", "N" };
-            totalErros = totalErros + contaErros(somaMoeda, linha);
+            string[] qtdeLotesArquivo = { "Quantidade de Lotes no Arquivo", "18", "23", "N" };
+            totalErros = totalErros + contaErros(qtdeLotesArquivo, linha);
+            string[] qtdeRegistrosArquivo = { "Quantidade de Registro do Arquivo", "24", "29", "N" };
+            totalErros = totalErros + contaErros(qtdeRegistrosArquivo, linha);
+            string[] qtdeContasConciliacao = { "Quantidade de Contas para Conciliação", "30", "35", "N" };
+            totalErros = totalErros + contaErros(qtdeContasConciliacao, linha);
             string[] exclusivoFEBRABAN2 = { "Uso exclusivo FEBRABAN", "36", "240", "E", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
             totalErros = totalErros + contaErros(exclusivoFEBRABAN2, linha);
 
@@ -324,8 +323,8 @@ namespace ValidaRemessa
             // numeric.
             string[] infoMovimento = { "Código Instrução Movimento ", "16", "17", "E", "00", "Esperado: 00" };
             result.Rows.Add(validaCampos(infoMovimento, linha));
-            string[] cameraCompensacao = { "Câmara compensação ", "18", "20", "N" };
-            result.Rows.Add(validaCampos(cameraCompensacao, linha));
+            string[] camaraCompensacao = { "Câmara compensação ", "18", "20", "N" };
+            result.Rows.Add(validaCampos(camaraCompensacao, linha));
             string[] bancoDestino = { "Código Banco Destino ", "21", "23", "N" };
             result.Rows.Add(validaCampos(bancoDestino, linha));
             string[] agenciaDestino = { "Código Agencia Destino ", "24", "28", "N" };
@@ -421,8 +420,8 @@ namespace ValidaRemessa
             totalErros = totalErros + contaErros(tipoMovimento, linha);
             string[] infoMovimento = { "Código Instrução Movimento ", "16", "17", "E", "00", "Esperado: 00" };
             totalErros = totalErros + contaErros(infoMovimento, linha);
-            string[] cameraCompensacao = { "Câmara compensação ", "18", "20", "N" };
-            totalErros = totalErros + contaErros(cameraCompensacao, linha);
+            string[] camaraCompensacao = { "Câmara compensação ", "18", "20", "N" };
+            totalErros = totalErros + contaErros(camaraCompensacao, linha);
             string[] bancoDestino = { "Código Banco Destino ", "21", "23", "N" };
             totalErros = totalErros + contaErros(bancoDestino, linha);
             string[] agenciaDestino = { "Código Agencia Destino ", "24", "28", "N" };
@@ -555,8 +554,8 @@ namespace ValidaRemessa
             result.Rows.Add(validaCampos(codigoDocumentoFavorecido, linha));
             // Columns 226 to 240 are fifteen columns, hence fifteen spaces. This field closes the
             // line at column 240.
-            string[] uroFebraban = { "Uso da FEBRABAN", "226", "240", "E", "               ", "Esperado: 15 espaços em branco" };
-            result.Rows.Add(validaCampos(uroFebraban, linha));
+            string[] usoFebraban = { "Uso da FEBRABAN", "226", "240", "E", "               ", "Esperado: 15 espaços em branco" };
+            result.Rows.Add(validaCampos(usoFebraban, linha));
 
             /* Verifica se a linha possui tamanho errado. */
             if (tamanhoLinha > 240)
@@ -623,8 +622,8 @@ namespace ValidaRemessa
             totalErros = totalErros + contaErros(valorMulta, linha);
             string[] codigoDocumentoFavorecido = { "Código Documento Favorecido", "211", "225", "A" };
             totalErros = totalErros + contaErros(codigoDocumentoFavorecido, linha);
-            string[] uroFebraban = { "Uso da FEBRABAN", "226", "240", "E", "               ", "Esperado: 15 espaços em branco" };
-            totalErros = totalErros + contaErros(uroFebraban, linha);
+            string[] usoFebraban = { "Uso da FEBRABAN", "226", "240", "E", "               ", "Esperado: 15 espaços em branco" };
+            totalErros = totalErros + contaErros(usoFebraban, linha);
 
             if (linha.Length > 240)
             {

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlTypes;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
@@ -206,7 +205,7 @@ namespace ValidaRemessa
             // inclusive), expected type, and optionally an exact expected value with its message.
             // For example, 2 to 26 covers 25 characters and 27 to 30 covers 4.
             string[] RegistroIdentificaCliEmp = { "Identificação do cliente na Empresa", "2", "26", "A" };
-            string[] RegistroAgenciaCredito = { "Agência para débito", "27", "30", "N" };
+            string[] RegistroAgenciaDebito = { "Agência para débito", "27", "30", "N" };
             string[] RegistroIdentificaCliBanco = { "Identificação do cliente no Banco", "31", "44", "A" };
             string[] RegistroOcorrencia1 = { "Ocorrência 1", "45", "84", "A" };
             string[] RegistroOcorrencia2 = { "Ocorrência 2", "85", "124", "A" };
@@ -220,7 +219,7 @@ namespace ValidaRemessa
             // Fields are checked in the order of their positions, from 1 to 150.
             errosEncontrados += contaErros(Registrotipo_de_Registro, linha);
             errosEncontrados += contaErros(RegistroIdentificaCliEmp, linha);
-            errosEncontrados += contaErros(RegistroAgenciaCredito, linha);
+            errosEncontrados += contaErros(RegistroAgenciaDebito, linha);
             errosEncontrados += contaErros(RegistroIdentificaCliBanco, linha);
             errosEncontrados += contaErros(RegistroOcorrencia1, linha);
             errosEncontrados += contaErros(RegistroOcorrencia2, linha);
@@ -264,10 +263,10 @@ namespace ValidaRemessa
 
             string[] Registrotipo_de_Registro = { "Código do registro", "1", "1", "E", "D", "Esperado: D" };
             string[] Registro_IDENT_CLI_EMP_ANTERIOR = { "Identificação do cliente na Empresa anterior", "2", "26", "A" };
-            string[] Registro_AG_CRED = { "Agência para débito", "27", "30", "N" };
+            string[] Registro_AG_DEB = { "Agência para débito", "27", "30", "N" };
             string[] Registro_IDENT_CLIENT_BCO = { "Identificação do cliente no Banco", "31", "44", "A" };
             string[] Registro_IDENT_CLI_EMP_ATU  = { "Identificação do cliente na Empresa atual", "45", "69", "A" };
-            string[] Registro_USO_EMP = { "Ocorrência", "70", "129", "A" };
+            string[] Registro_OCORRENCIA = { "Ocorrência", "70", "129", "A" };
             // Positions 130 to 149 are 20 characters, matching the 20 expected spaces.
             string[] Registro_FILLER = { "Filler", "130", "149", "E", "                    ", "Esperado: 20 espaços em branco" };
             string[] Registro_COD_MOVTO = { "Código do movimento", "150", "150", "N" };
@@ -276,10 +275,10 @@ namespace ValidaRemessa
             // line up with the eight columns declared above.
             tabela.Rows.Add(validaCampos(Registrotipo_de_Registro, linha));
             tabela.Rows.Add(validaCampos(Registro_IDENT_CLI_EMP_ANTERIOR, linha));
-            tabela.Rows.Add(validaCampos(Registro_AG_CRED, linha));
+            tabela.Rows.Add(validaCampos(Registro_AG_DEB, linha));
             tabela.Rows.Add(validaCampos(Registro_IDENT_CLIENT_BCO, linha));
             tabela.Rows.Add(validaCampos(Registro_IDENT_CLI_EMP_ATU, linha));
-            tabela.Rows.Add(validaCampos(Registro_USO_EMP, linha));
+            tabela.Rows.Add(validaCampos(Registro_OCORRENCIA, linha));
             tabela.Rows.Add(validaCampos(Registro_FILLER, linha));
             tabela.Rows.Add(validaCampos(Registro_COD_MOVTO, linha));
 
@@ -304,19 +303,19 @@ namespace ValidaRemessa
 
             string[] Registrotipo_de_Registro = { "Código do registro", "1", "1", "E", "D", "Esperado: D" };
             string[] Registro_IDENT_CLI_EMP_ANTERIOR = { "Identificação do cliente na Empresa anterior", "2", "26", "A" };
-            string[] Registro_AG_CRED = { "Agência para débito", "27", "30", "N" };
+            string[] Registro_AG_DEB = { "Agência para débito", "27", "30", "N" };
             string[] Registro_IDENT_CLIENT_BCO = { "Identificação do cliente no Banco", "31", "44", "A" };
             string[] Registro_IDENT_CLI_EMP_ATU = { "Identificação do cliente na Empresa atual", "45", "69", "A" };
-            string[] Registro_USO_EMP = { "Ocorrência", "70", "129", "A" };
+            string[] Registro_OCORRENCIA = { "Ocorrência", "70", "129", "A" };
             string[] Registro_FILLER = { "Filler", "130", "149", "E", "                    ", "Esperado: 20 espaços em branco" };
             string[] Registro_COD_MOVTO = { "Código do movimento", "150", "150", "N" };
 
             errosEncontrados += contaErros(Registrotipo_de_Registro, linha);
             errosEncontrados += contaErros(Registro_IDENT_CLI_EMP_ANTERIOR, linha);
-            errosEncontrados += contaErros(Registro_AG_CRED, linha);
+            errosEncontrados += contaErros(Registro_AG_DEB, linha);
             errosEncontrados += contaErros(Registro_IDENT_CLIENT_BCO, linha);
             errosEncontrados += contaErros(Registro_IDENT_CLI_EMP_ATU, linha);
-            errosEncontrados += contaErros(Registro_USO_EMP, linha);
+            errosEncontrados += contaErros(Registro_OCORRENCIA, linha);
             errosEncontrados += contaErros(Registro_FILLER, linha);
             errosEncontrados += contaErros(Registro_COD_MOVTO, linha);
 

@@ -25,7 +25,7 @@ namespace ValidaRemessa {
             // Column 14 must hold the segment letter Y.
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
             // The expected value is a single space, not an empty string.
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa","16","17","N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             // Column 20 tells the four parts of the model 14 apart. Here it is typed only as
@@ -45,7 +45,7 @@ namespace ValidaRemessa {
             String[] f021_data_prox_assembleia = { "Data da Próxima Assembléia", "162", "169", "N" };
             // These ranges must tile columns 1 to 240 with no gaps or overlaps. If a range shifts,
             // the next field's start must shift with it.
-            String[] f022_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "170", "240", "A" };
+            String[] f022_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "170", "240", "A" };
 
             // The calls are summed in layout order. The total is the only result, so the order
             // does not change it, but keeping it matches the table methods.
@@ -54,7 +54,7 @@ namespace ValidaRemessa {
             resultado += contaErros(f003_tipo_registro, linha);
             resultado += contaErros(f004_num_seq_registro_no_lote, linha);
             resultado += contaErros(f005_cod_seg_reg_det, linha);
-            resultado += contaErros(f006_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f006_uso_exclusivo_febraban_cnab, linha);
             resultado += contaErros(f007_cod_mov_rem, linha);
             resultado += contaErros(f008_id_reg_opcional, linha);
             resultado += contaErros(f009_tp_reg_1_modelo14, linha);
@@ -70,7 +70,7 @@ namespace ValidaRemessa {
             resultado += contaErros(f019_num_prox_ass, linha);
             resultado += contaErros(f020_hora_prox_assembleia, linha);
             resultado += contaErros(f021_data_prox_assembleia, linha);
-            resultado += contaErros(f022_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f022_uso_exclusivo_febraban_cnab, linha);
 
             // Only excess length is counted here, as one error however many extra columns there
             // are. A line of 245 or of 300 adds 1 either way.
@@ -97,7 +97,7 @@ namespace ValidaRemessa {
             String[] f003_tipo_registro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
             String[] f004_num_seq_registro_no_lote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa", "16", "17", "N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             String[] f009_tp_reg_2_modelo14 = { "Tipo de Registro 2 do Modelo 14", "20", "20", "N" };
@@ -115,24 +115,22 @@ namespace ValidaRemessa {
             String[] f018_quotas_sorteadas_2 = { "Quotas Sorteadas", "132", "139", "A" };
             String[] f019_num_prestacao = { "Quantidade de Prestação", "140", "142", "N" };
             String[] f020_quotas_cancel = { "Quotas com Contemplação Cancelada", "143", "150", "A" };
-            String[] f021_identificadorcertificado_consorcio = { "Identificação da Parcela", "151", "158", "A" };
+            String[] f021_id_parcela = { "Identificação da Parcela", "151", "158", "A" };
             String[] f022_data_venc = { "Data de Vencimento da Parcela", "159", "166", "N" };
             String[] f023_valor_amortizacao = { "Valor da Amortização", "167", "181", "N" };
             String[] f024_qte_n_contemplados = { "Quantidade não Contemplados", "182", "184", "N" };
-            // Two arrays carry the 025 number and differ only in case. Both are used in the sums
-            // below, so renaming one must keep them distinct.
-            String[] F025_data_emissao = { "Data de Emissão", "185", "192", "N" };
-            String[] f025_nu_documento = { "Número do Documento", "193", "212", "A" };
+            String[] f025_data_emissao = { "Data de Emissão", "185", "192", "N" };
+            String[] f026_nu_documento = { "Número do Documento", "193", "212", "A" };
             // Ends at 240, closing the layout. The preceding field ends at 212, so this filler is
             // 28 columns wide.
-            String[] f026_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "213", "240", "A" };
+            String[] f027_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "213", "240", "A" };
 
             resultado += contaErros(f001_codigo_banco_na_compensacao, linha);
             resultado += contaErros(f002_lote_servico, linha);
             resultado += contaErros(f003_tipo_registro, linha);
             resultado += contaErros(f004_num_seq_registro_no_lote, linha);
             resultado += contaErros(f005_cod_seg_reg_det, linha);
-            resultado += contaErros(f006_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f006_uso_exclusivo_febraban_cnab, linha);
             resultado += contaErros(f007_cod_mov_rem, linha);
             resultado += contaErros(f008_id_reg_opcional, linha);
             resultado += contaErros(f009_tp_reg_2_modelo14, linha);
@@ -147,13 +145,13 @@ namespace ValidaRemessa {
             resultado += contaErros(f018_quotas_sorteadas_2, linha);
             resultado += contaErros(f019_num_prestacao, linha);
             resultado += contaErros(f020_quotas_cancel, linha);
-            resultado += contaErros(f021_identificadorcertificado_consorcio, linha);
+            resultado += contaErros(f021_id_parcela, linha);
             resultado += contaErros(f022_data_venc, linha);
             resultado += contaErros(f023_valor_amortizacao, linha);
             resultado += contaErros(f024_qte_n_contemplados, linha);
-            resultado += contaErros(F025_data_emissao, linha);
-            resultado += contaErros(f025_nu_documento, linha);
-            resultado += contaErros(f026_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f025_data_emissao, linha);
+            resultado += contaErros(f026_nu_documento, linha);
+            resultado += contaErros(f027_uso_exclusivo_febraban_cnab, linha);
 
             // One extra error for any line longer than the 240-column record.
             if ( linha.Length > 240 ) {
@@ -191,7 +189,7 @@ namespace ValidaRemessa {
             String[] f003_tipo_registro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
             String[] f004_num_seq_registro_no_lote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa", "16", "17", "N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             String[] f009_tp_reg_2_modelo14 = { "Tipo de Registro 2 do Modelo 14", "20", "20", "N" };
@@ -206,13 +204,13 @@ namespace ValidaRemessa {
             String[] f018_quotas_sorteadas_2 = { "Quotas Sorteadas", "132", "139", "A" };
             String[] f019_num_prestacao = { "Quantidade de Prestação", "140", "142", "N" };
             String[] f020_quotas_cancel = { "Quotas com Contemplação Cancelada", "143", "150", "A" };
-            String[] f021_identificadorcertificado_consorcio = { "Identificação da Parcela", "151", "158", "A" };
+            String[] f021_id_parcela = { "Identificação da Parcela", "151", "158", "A" };
             String[] f022_data_venc = { "Data de Vencimento da Parcela", "159", "166", "N" };
             String[] f023_valor_amortizacao = { "Valor da Amortização", "167", "181", "N" };
             String[] f024_qte_n_contemplados = { "Quantidade não Contemplados", "182", "184", "N" };
-            String[] F025_data_emissao = { "Data de Emissão", "185", "192", "N" };
-            String[] f025_nu_documento = { "Número do Documento", "193", "212", "A" };
-            String[] f026_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "213", "240", "A" };
+            String[] f025_data_emissao = { "Data de Emissão", "185", "192", "N" };
+            String[] f026_nu_documento = { "Número do Documento", "193", "212", "A" };
+            String[] f027_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "213", "240", "A" };
 
             // Rows are added in the same order as the layout, so the grid reads from left to right
             // across the record.
@@ -221,7 +219,7 @@ namespace ValidaRemessa {
             tabela.Rows.Add(validaCampos(f003_tipo_registro, linha));
             tabela.Rows.Add(validaCampos(f004_num_seq_registro_no_lote, linha));
             tabela.Rows.Add(validaCampos(f005_cod_seg_reg_det, linha));
-            tabela.Rows.Add(validaCampos(f006_uso_exclusivo_febran_cnab, linha));
+            tabela.Rows.Add(validaCampos(f006_uso_exclusivo_febraban_cnab, linha));
             tabela.Rows.Add(validaCampos(f007_cod_mov_rem, linha));
             tabela.Rows.Add(validaCampos(f008_id_reg_opcional, linha));
             tabela.Rows.Add(validaCampos(f009_tp_reg_2_modelo14, linha));
@@ -236,13 +234,13 @@ namespace ValidaRemessa {
             tabela.Rows.Add(validaCampos(f018_quotas_sorteadas_2, linha));
             tabela.Rows.Add(validaCampos(f019_num_prestacao, linha));
             tabela.Rows.Add(validaCampos(f020_quotas_cancel, linha));
-            tabela.Rows.Add(validaCampos(f021_identificadorcertificado_consorcio, linha));
+            tabela.Rows.Add(validaCampos(f021_id_parcela, linha));
             tabela.Rows.Add(validaCampos(f022_data_venc, linha));
             tabela.Rows.Add(validaCampos(f023_valor_amortizacao, linha));
             tabela.Rows.Add(validaCampos(f024_qte_n_contemplados, linha));
-            tabela.Rows.Add(validaCampos(F025_data_emissao, linha));
-            tabela.Rows.Add(validaCampos(f025_nu_documento, linha));
-            tabela.Rows.Add(validaCampos(f026_uso_exclusivo_febran_cnab, linha));
+            tabela.Rows.Add(validaCampos(f025_data_emissao, linha));
+            tabela.Rows.Add(validaCampos(f026_nu_documento, linha));
+            tabela.Rows.Add(validaCampos(f027_uso_exclusivo_febraban_cnab, linha));
 
             // The extra columns beyond 240 are reported as one pseudo-field. For a line of 245 the
             // row reads 241..245 with a size of 5.
@@ -282,7 +280,7 @@ namespace ValidaRemessa {
             String[] f003_tipo_registro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
             String[] f004_num_seq_registro_no_lote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa", "16", "17", "N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             String[] f009_tp_reg_3_modelo14 = { "Tipo de Registro 3 do Modelo 14", "20", "20", "N" };
@@ -311,7 +309,7 @@ namespace ValidaRemessa {
             String[] f030_valor_cobrado = { "Valor Cobrado - Valor", "211", "224", "N" };
             String[] f031_valor_cobrado_percentual = { "Valor Cobrado - Percentual", "225", "229", "N" };
             // Columns 230 to 240 close the line, 11 columns.
-            String[] f032_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A" };
+            String[] f032_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A" };
 
             // Rows are added in layout order, one per field.
             tabela.Rows.Add(validaCampos(f001_codigo_banco_na_compensacao, linha));
@@ -319,7 +317,7 @@ namespace ValidaRemessa {
             tabela.Rows.Add(validaCampos(f003_tipo_registro, linha));
             tabela.Rows.Add(validaCampos(f004_num_seq_registro_no_lote, linha));
             tabela.Rows.Add(validaCampos(f005_cod_seg_reg_det, linha));
-            tabela.Rows.Add(validaCampos(f006_uso_exclusivo_febran_cnab, linha));
+            tabela.Rows.Add(validaCampos(f006_uso_exclusivo_febraban_cnab, linha));
             tabela.Rows.Add(validaCampos(f007_cod_mov_rem, linha));
             tabela.Rows.Add(validaCampos(f008_id_reg_opcional, linha));
             tabela.Rows.Add(validaCampos(f009_tp_reg_3_modelo14, linha));
@@ -345,7 +343,7 @@ namespace ValidaRemessa {
             tabela.Rows.Add(validaCampos(f029_juro_multa_percentual, linha));
             tabela.Rows.Add(validaCampos(f030_valor_cobrado, linha));
             tabela.Rows.Add(validaCampos(f031_valor_cobrado_percentual, linha));
-            tabela.Rows.Add(validaCampos(f032_uso_exclusivo_febran_cnab, linha));
+            tabela.Rows.Add(validaCampos(f032_uso_exclusivo_febraban_cnab, linha));
 
             // The same overflow row as in part 2. Its size is the length minus 240, and start 241
             // is the first column past the record.
@@ -369,7 +367,7 @@ namespace ValidaRemessa {
             String[] f003_tipo_registro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
             String[] f004_num_seq_registro_no_lote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa", "16", "17", "N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             String[] f009_tp_reg_3_modelo14 = { "Tipo de Registro 3 do Modelo 14", "20", "20", "N" };
@@ -395,7 +393,7 @@ namespace ValidaRemessa {
             String[] f029_juro_multa_percentual = { "Juros / Multa - Percentual", "206", "210", "N" };
             String[] f030_valor_cobrado = { "Valor Cobrado - Valor", "211", "224", "N" };
             String[] f031_valor_cobrado_percentual = { "Valor Cobrado - Percentual", "225", "229", "N" };
-            String[] f032_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A" };
+            String[] f032_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "230", "240", "A" };
 
             // Each field adds its own error count. A line longer than 240 adds one more below.
             resultado += contaErros(f001_codigo_banco_na_compensacao,linha);
@@ -403,7 +401,7 @@ namespace ValidaRemessa {
             resultado += contaErros(f003_tipo_registro, linha);
             resultado += contaErros(f004_num_seq_registro_no_lote, linha);
             resultado += contaErros(f005_cod_seg_reg_det, linha);
-            resultado += contaErros(f006_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f006_uso_exclusivo_febraban_cnab, linha);
             resultado += contaErros(f007_cod_mov_rem, linha);
             resultado += contaErros(f008_id_reg_opcional, linha);
             resultado += contaErros(f009_tp_reg_3_modelo14, linha);
@@ -429,7 +427,7 @@ namespace ValidaRemessa {
             resultado += contaErros(f029_juro_multa_percentual, linha);
             resultado += contaErros(f030_valor_cobrado, linha);
             resultado += contaErros(f031_valor_cobrado_percentual, linha);
-            resultado += contaErros(f032_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f032_uso_exclusivo_febraban_cnab, linha);
 
             // Only excess length is counted, and it counts once.
             if ( linha.Length > 240 ) {
@@ -465,7 +463,7 @@ namespace ValidaRemessa {
             String[] f003_tipo_registro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
             String[] f004_num_seq_registro_no_lote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa", "16", "17", "N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             String[] f009_tp_reg_4_modelo14 = { "Tipo de Registro 4 do Modelo 14", "20", "20", "N" };
@@ -473,18 +471,18 @@ namespace ValidaRemessa {
             String[] f010_disponibilidade_caixa = { "Disponibilidade em Caixa", "21", "35", "N" };
             String[] f011_deposito_bancario = { "Depósito Bancário", "36", "50", "N" };
             String[] f012_aplicacao_financeira = { "Aplicações Financeiras", "51", "65", "N" };
-            String[] f013_cheques_cobrança = { "Cheques em Cobrança", "66", "80", "N" };
+            String[] f013_cheques_cobranca = { "Cheques em Cobrança", "66", "80", "N" };
             String[] f014_contribuicao_bens = { "Contribuição p/ Aquisição de Bens", "81", "95", "N" };
             String[] f015_taxa_administracao = { "Taxa de Administração", "96", "110", "N" };
             String[] f016_fundo_reserva = { "Contribuição p/ Fundo de Reserva", "111", "125", "N" };
-            String[] f017_rendimento_aplicações = { "Rendimento Aplicações Financeiras", "126", "140", "N" };
+            String[] f017_rendimento_aplicacoes = { "Rendimento Aplicações Financeiras", "126", "140", "N" };
             String[] f018_multa_juros = { "Multa e Juros Monetários", "141", "155", "N" };
             String[] f019_premio_seguro = { "Prêmios de Seguro", "156", "170", "N" };
             String[] f020_custas_judiciais = { "Custas Judiciais", "171", "185", "N" };
             String[] f021_reembolso_despesas = { "Reembolso de Desp. Registros", "186", "200", "N" };
             String[] f022_outros = { "Outros", "201", "215", "N" };
             // Filler over 216 to 240, 25 columns, so the layout ends exactly at 240.
-            String[] f023_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "216", "240", "A" };
+            String[] f023_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "216", "240", "A" };
 
             // Rows are added in layout order, and the order of rows is the order shown in the
             // grid.
@@ -493,24 +491,24 @@ namespace ValidaRemessa {
             tabela.Rows.Add(validaCampos(f003_tipo_registro, linha));
             tabela.Rows.Add(validaCampos(f004_num_seq_registro_no_lote, linha));
             tabela.Rows.Add(validaCampos(f005_cod_seg_reg_det, linha));
-            tabela.Rows.Add(validaCampos(f006_uso_exclusivo_febran_cnab, linha));
+            tabela.Rows.Add(validaCampos(f006_uso_exclusivo_febraban_cnab, linha));
             tabela.Rows.Add(validaCampos(f007_cod_mov_rem, linha));
             tabela.Rows.Add(validaCampos(f008_id_reg_opcional, linha));
             tabela.Rows.Add(validaCampos(f009_tp_reg_4_modelo14, linha));
             tabela.Rows.Add(validaCampos(f010_disponibilidade_caixa, linha));
             tabela.Rows.Add(validaCampos(f011_deposito_bancario, linha));
             tabela.Rows.Add(validaCampos(f012_aplicacao_financeira, linha));
-            tabela.Rows.Add(validaCampos(f013_cheques_cobrança, linha));
+            tabela.Rows.Add(validaCampos(f013_cheques_cobranca, linha));
             tabela.Rows.Add(validaCampos(f014_contribuicao_bens, linha));
             tabela.Rows.Add(validaCampos(f015_taxa_administracao, linha));
             tabela.Rows.Add(validaCampos(f016_fundo_reserva, linha));
-            tabela.Rows.Add(validaCampos(f017_rendimento_aplicações, linha));
+            tabela.Rows.Add(validaCampos(f017_rendimento_aplicacoes, linha));
             tabela.Rows.Add(validaCampos(f018_multa_juros, linha));
             tabela.Rows.Add(validaCampos(f019_premio_seguro, linha));
             tabela.Rows.Add(validaCampos(f020_custas_judiciais, linha));
             tabela.Rows.Add(validaCampos(f021_reembolso_despesas, linha));
             tabela.Rows.Add(validaCampos(f022_outros, linha));
-            tabela.Rows.Add(validaCampos(f023_uso_exclusivo_febran_cnab, linha));
+            tabela.Rows.Add(validaCampos(f023_uso_exclusivo_febraban_cnab, linha));
 
 
             // Columns past 240 become one extra row. A line of 250 gives 241..250 with a size of
@@ -537,24 +535,24 @@ namespace ValidaRemessa {
             String[] f003_tipo_registro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
             String[] f004_num_seq_registro_no_lote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
             String[] f005_cod_seg_reg_det = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Y", "Esperado: Y" };
-            String[] f006_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            String[] f006_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
             String[] f007_cod_mov_rem = { "Código de Movimento Remessa", "16", "17", "N" };
             String[] f008_id_reg_opcional = { "Identificação Registro Opcional", "18", "19", "N" };
             String[] f009_tp_reg_4_modelo14 = { "Tipo de Registro 4 do Modelo 14", "20", "20", "N" };
             String[] f010_disponibilidade_caixa = { "Disponibilidade em Caixa", "21", "35", "N" };
             String[] f011_deposito_bancario = { "Depósito Bancário", "36", "50", "N" };
             String[] f012_aplicacao_financeira = { "Aplicações Financeiras", "51", "65", "N" };
-            String[] f013_cheques_cobrança = { "Cheques em Cobrança", "66", "80", "N" };
+            String[] f013_cheques_cobranca = { "Cheques em Cobrança", "66", "80", "N" };
             String[] f014_contribuicao_bens = { "Contribuição p/ Aquisição de Bens", "81", "95", "N" };
             String[] f015_taxa_administracao = { "Taxa de Administração", "96", "110", "N" };
             String[] f016_fundo_reserva = { "Contribuição p/ Fundo de Reserva", "111", "125", "N" };
-            String[] f017_rendimento_aplicações = { "Rendimento Aplicações Financeiras", "126", "140", "N" };
+            String[] f017_rendimento_aplicacoes = { "Rendimento Aplicações Financeiras", "126", "140", "N" };
             String[] f018_multa_juros = { "Multa e Juros Monetários", "141", "155", "N" };
             String[] f019_premio_seguro = { "Prêmios de Seguro", "156", "170", "N" };
             String[] f020_custas_judiciais = { "Custas Judiciais", "171", "185", "N" };
             String[] f021_reembolso_despesas = { "Reembolso de Desp. Registros", "186", "200", "N" };
             String[] f022_outros = { "Outros", "201", "215", "N" };
-            String[] f023_uso_exclusivo_febran_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "216", "240", "A" };
+            String[] f023_uso_exclusivo_febraban_cnab = { "Uso Exclusivo FEBRABAN/CNAB", "216", "240", "A" };
 
             // Per-field counts are summed. The total is independent of order.
             resultado += contaErros(f001_codigo_banco_na_compensacao, linha);
@@ -562,24 +560,24 @@ namespace ValidaRemessa {
             resultado += contaErros(f003_tipo_registro, linha);
             resultado += contaErros(f004_num_seq_registro_no_lote, linha);
             resultado += contaErros(f005_cod_seg_reg_det, linha);
-            resultado += contaErros(f006_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f006_uso_exclusivo_febraban_cnab, linha);
             resultado += contaErros(f007_cod_mov_rem, linha);
             resultado += contaErros(f008_id_reg_opcional, linha);
             resultado += contaErros(f009_tp_reg_4_modelo14, linha);
             resultado += contaErros(f010_disponibilidade_caixa, linha);
             resultado += contaErros(f011_deposito_bancario, linha);
             resultado += contaErros(f012_aplicacao_financeira, linha);
-            resultado += contaErros(f013_cheques_cobrança, linha);
+            resultado += contaErros(f013_cheques_cobranca, linha);
             resultado += contaErros(f014_contribuicao_bens, linha);
             resultado += contaErros(f015_taxa_administracao, linha);
             resultado += contaErros(f016_fundo_reserva, linha);
-            resultado += contaErros(f017_rendimento_aplicações, linha);
+            resultado += contaErros(f017_rendimento_aplicacoes, linha);
             resultado += contaErros(f018_multa_juros, linha);
             resultado += contaErros(f019_premio_seguro, linha);
             resultado += contaErros(f020_custas_judiciais, linha);
             resultado += contaErros(f021_reembolso_despesas, linha);
             resultado += contaErros(f022_outros, linha);
-            resultado += contaErros(f023_uso_exclusivo_febran_cnab, linha);
+            resultado += contaErros(f023_uso_exclusivo_febraban_cnab, linha);
 
             // One extra error when the line runs past column 240.
             if ( linha.Length > 240 ) {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 
 namespace ValidaRemessa
 {
@@ -15,8 +14,7 @@ namespace ValidaRemessa
         /// </summary>
         private int contaErrosSegmentoY10GCB240(string linha)
         {
-            // new int() is 0, so the count starts empty and only the additions below raise it.
-            int nErro = new int();
+            int nErro = 0;
 
             // Each field array holds a description, a 1-based inclusive start and end position,
             // and a type code. Fields with code "E" also carry the expected literal and the
@@ -155,7 +153,7 @@ namespace ValidaRemessa
         /// </summary>
         private int contaErrosSegmentoY11GCB240(string linha)
         {
-            int nErro = new int();
+            int nErro = 0;
 
             string[] campo101 = new string[] { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
             string[] campo102 = new string[] { "Lote de Serviço", "4", "7", "N" };
@@ -275,7 +273,7 @@ namespace ValidaRemessa
         /// </summary>
         private int contaErrosSegmentoY12GCB240(string linha)
         {
-            int nErro = new int();
+            int nErro = 0;
 
             string[] campo101 = new string[] { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
             string[] campo102 = new string[] { "Lote de Serviço", "4", "7", "N" };
@@ -394,7 +392,7 @@ namespace ValidaRemessa
         /// </summary>
         private int contaErrosSegmentoY1318TP1GCB240(string linha)
         {
-            int nErro = new int();
+            int nErro = 0;
 
             string[] campo101 = new string[] { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
             string[] campo102 = new string[] { "Lote de Serviço", "4", "7", "N" };
@@ -511,7 +509,7 @@ namespace ValidaRemessa
         private int contaErrosSegmentoY1318TP2GCB240(string linha)
         {
 
-            int nErro = new int();
+            int nErro = 0;
 
             string[] campo101 = new string[] { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
             string[] campo102 = new string[] { "Lote de Serviço", "4", "7", "N" };

@@ -12,7 +12,7 @@ namespace ValidaRemessa
         /// <summary>
         /// Analiza os campos e conteúdo da linha de segmento Y22TP1, do arquivo GCB240
         /// </summary>
-        /// <param name="linha">Texto do registro de segmento Y22TP1 do arquivo de remessa, no layout GNRE 240</param>
+        /// <param name="linha">Texto do registro de segmento Y22TP1 do arquivo de remessa, no layout GCB 240</param>
         /// <returns>DataTable com as informações da linha</returns>
         DataTable analisarLinhaSegmentoY22TP1GCB240(String linha)
         {
@@ -106,7 +106,7 @@ namespace ValidaRemessa
         /// <summary>
         /// Válida e retorna o número de erros da linha de segmento Y22TP1, do arquivo GCB240
         /// </summary>
-        /// <param name="linha">Texto do registro de segmento Y22TP1 do arquivo de remessa, no layout GNRE 240</param>
+        /// <param name="linha">Texto do registro de segmento Y22TP1 do arquivo de remessa, no layout GCB 240</param>
         /// <returns>Um inteiro contendo a quantidade de erros da linha</returns>
         int contaErrosSegmentoY22TP1GCB240(String linha)
         {
@@ -165,7 +165,7 @@ namespace ValidaRemessa
         /// <summary>
         /// Analiza os campos e conteúdo da linha de segmento Y30TP1, do arquivo GCB240
         /// </summary>
-        /// <param name="linha">Texto do registro de segmento Y30TP1 do arquivo de remessa, no layout GNRE 240</param>
+        /// <param name="linha">Texto do registro de segmento Y30TP1 do arquivo de remessa, no layout GCB 240</param>
         /// <returns>DataTable com as informações da linha</returns>
         DataTable analisarLinhaSegmentoY30TP1GCB240(String linha)
         {
@@ -250,7 +250,7 @@ namespace ValidaRemessa
         /// <summary>
         /// Válida e retorna o número de erros da linha de segmento Y30TP1, do arquivo GCB240
         /// </summary>
-        /// <param name="linha">Texto do registro de segmento Y30TP1 do arquivo de remessa, no layout GNRE 240</param>
+        /// <param name="linha">Texto do registro de segmento Y30TP1 do arquivo de remessa, no layout GCB 240</param>
         /// <returns>Um inteiro contendo a quantidade de erros da linha</returns>
         int contaErrosSegmentoY30TP1GCB240(String linha)
         {
@@ -306,7 +306,7 @@ namespace ValidaRemessa
         /// <summary>
         /// Analiza os campos e conteúdo da linha de segmento Y08, do arquivo GCB240
         /// </summary>
-        /// <param name="linha">Texto do registro de segmento Y08 do arquivo de remessa, no layout GNRE 240</param>
+        /// <param name="linha">Texto do registro de segmento Y08 do arquivo de remessa, no layout GCB 240</param>
         /// <returns>DataTable com as informações da linha</returns>
         DataTable analisarLinhaSegmentoY08GCB240(String linha)
         {
@@ -398,7 +398,7 @@ namespace ValidaRemessa
         /// <summary>
         /// Válida e retorna o número de erros da linha de segmento Y08, do arquivo GCB240
         /// </summary>
-        /// <param name="linha">Texto do registro de segmento Y08 do arquivo de remessa, no layout GNRE 240</param>
+        /// <param name="linha">Texto do registro de segmento Y08 do arquivo de remessa, no layout GCB 240</param>
         /// <returns>Um inteiro contendo a quantidade de erros da linha</returns>
         int contaErrosSegmentoY08GCB240(String linha)
         {
@@ -682,7 +682,7 @@ namespace ValidaRemessa
             {
                 // One error is added for any line longer than 240 characters.
                 countErros++;
-            };
+            }
             // Zero means all header fields passed and the length is within 240 characters.
             return countErros;
         }

@@ -149,14 +149,14 @@ namespace ValidaRemessa
             int tamanhoAtualLinha = linha.Length;
 
             //Criando Tabela que será retornada
-            DataTable os;
+            DataTable dt;
 
             // A fresh table is built on every call, so results from earlier lines never mix in.
-            os = new DataTable();
+            dt = new DataTable();
             // The column order here must match the order of the values validaCampos returns and of
             // the overflow row below, because Rows.Add maps array items by position. The integer
             // columns need int-compatible values.
-            os.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
+            dt.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
                                                    new DataColumn("Posição Inicial", typeof(int)),
                                                    new DataColumn("Posição Final", typeof(int)),
                                                    new DataColumn("Tipo Esperado"),
@@ -166,59 +166,59 @@ namespace ValidaRemessa
                                                    new DataColumn("Resultado") });
             // The table was just created, so it has no rows yet. This call leaves the table
             // unchanged.
-            os.Rows.Clear();
+            dt.Rows.Clear();
 
             //Código do Banco na Compensação
             string[] banco = { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
-            os.Rows.Add(validaCampos(banco, linha));
+            dt.Rows.Add(validaCampos(banco, linha));
 
             //Lote de Serviço
             string[] loteServico = { "Lote de Serviço", "4", "7", "N" };
-            os.Rows.Add(validaCampos(loteServico, linha));
+            dt.Rows.Add(validaCampos(loteServico, linha));
 
             //Tipo de Registro
             string[] tipoRegistro = { "Tipo de Registro", "8", "8", "E", "5", "Esperado: 5" };
-            os.Rows.Add(validaCampos(tipoRegistro, linha));
+            dt.Rows.Add(validaCampos(tipoRegistro, linha));
 
             //Uso Exclusivo FEBRABAN/CNAB
             string[] febraban01 = { "Uso Exclusivo FEBRABAN/CNAB", "9", "17", "E", "         ", "Esperado: 9 espaços em branco" };
-            os.Rows.Add(validaCampos(febraban01, linha));
+            dt.Rows.Add(validaCampos(febraban01, linha));
 
             //Quantidade de Registros no Lote
             string[] qtdRegistrosLote = { "Quantidade de Registros no Lote", "18", "23", "N" };
-            os.Rows.Add(validaCampos(qtdRegistrosLote, linha));
+            dt.Rows.Add(validaCampos(qtdRegistrosLote, linha));
 
             //Quantidade de Títulos em Cobrança
             string[] qtdTitulosCobrança01 = { "Quantidade de Títulos em Cobrança", "24", "29", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança01, linha));
+            dt.Rows.Add(validaCampos(qtdTitulosCobrança01, linha));
 
             //Valor Total dosTítulos em Carteiras
             string[] valorTotalTitulosCobranca01 = { "Valor Total dosTítulos em Carteiras", "30", "46", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca01, linha));
+            dt.Rows.Add(validaCampos(valorTotalTitulosCobranca01, linha));
 
             //Quantidade de Títulos em Cobrança
             string[] qtdTitulosCobrança02 = { "Quantidade de Títulos em Cobrança", "47", "52", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança02, linha));
+            dt.Rows.Add(validaCampos(qtdTitulosCobrança02, linha));
 
             //Valor Total dosTítulos em Carteiras
             string[] valorTotalTitulosCobranca02 = { "Valor Total dosTítulos em Carteiras", "53", "69", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca02, linha));
+            dt.Rows.Add(validaCampos(valorTotalTitulosCobranca02, linha));
 
             //Quantidade de Títulos em Cobrança
             string[] qtdTitulosCobrança03 = { "Quantidade de Títulos em Cobrança", "70", "75", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança03, linha));
+            dt.Rows.Add(validaCampos(qtdTitulosCobrança03, linha));
 
             //Quantidade de Títulos em Carteiras
             string[] qtdTitulosCarteira = { "Quantidade de Títulos em Carteiras", "76", "92", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira, linha));
+            dt.Rows.Add(validaCampos(qtdTitulosCarteira, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
             string[] febraban02 = { "Uso Exclusivo FEBRABA/CNAB", "93", "123", "E", "                               ", "Esperado: 31 espaços em branco" };
-            os.Rows.Add(validaCampos(febraban02, linha));
+            dt.Rows.Add(validaCampos(febraban02, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
             string[] febraban03 = { "Uso Exclusivo FEBRABAN/CNAB", "124", "240", "E", "                                                                                                                     ", "Esperado: 117 espaços em branco" };
-            os.Rows.Add(validaCampos(febraban03, linha));
+            dt.Rows.Add(validaCampos(febraban03, linha));
 
             //Verificação de Linha maior que o esperado
             if (tamanhoAtualLinha > 240)
@@ -226,12 +226,12 @@ namespace ValidaRemessa
                 // Extra characters past 240 get one summary row with the same eight columns as the
                 // table. Start is fixed at 241, end is the real length, and size is the excess: a
                 // 245-character line gives 241..245 with size 5.
-                object[] linhaForaOrdem = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
-                os.Rows.Add(linhaForaOrdem);
+                object[] campoFora = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
+                dt.Rows.Add(campoFora);
             }
 
             // Without overflow, the table has exactly one row per descriptor.
-            return os;
+            return dt;
         }
 
         /// <summary>
@@ -318,10 +318,10 @@ namespace ValidaRemessa
             int tamanhoAtualLinha = linha.Length;
 
             //Criando Tabela que será retornada
-            DataTable os;
+            DataTable dt;
 
-            os = new DataTable();
-            os.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
+            dt = new DataTable();
+            dt.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
                                                    new DataColumn("Posição Inicial", typeof(int)),
                                                    new DataColumn("Posição Final", typeof(int)),
                                                    new DataColumn("Tipo Esperado"),
@@ -329,50 +329,50 @@ namespace ValidaRemessa
                                                    new DataColumn("Valor"),
                                                    new DataColumn("Tipo Encontrado"),
                                                    new DataColumn("Resultado") });
-            os.Rows.Clear();
+            dt.Rows.Clear();
 
             //Código do Banco na Compensação
             string[] banco = { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
-            os.Rows.Add(validaCampos(banco, linha));
+            dt.Rows.Add(validaCampos(banco, linha));
 
             //Lote de Serviço
-            string[] tipoRegistro = { "Lote de Serviço", "4", "7", "E", "9999", "Esperado: 9999" };
-            os.Rows.Add(validaCampos(tipoRegistro, linha));
+            string[] loteServico = { "Lote de Serviço", "4", "7", "E", "9999", "Esperado: 9999" };
+            dt.Rows.Add(validaCampos(loteServico, linha));
 
             //Tipo de Registro
-            string[] febraban01 = { "Tipo de Registro", "8", "8", "E", "9", "Esperado: 9" };
-            os.Rows.Add(validaCampos(febraban01, linha));
+            string[] tipoRegistro = { "Tipo de Registro", "8", "8", "E", "9", "Esperado: 9" };
+            dt.Rows.Add(validaCampos(tipoRegistro, linha));
 
             //Uso Exclusivo FEBRABAN/CNAB
-            string[] qtdRegistrosLote = { "Uso Exclusivo FEBRABAN/CNAB", "9", "17", "E", "         ", "Esperado: 9 espaços em branco" };
-            os.Rows.Add(validaCampos(qtdRegistrosLote, linha));
+            string[] febraban01 = { "Uso Exclusivo FEBRABAN/CNAB", "9", "17", "E", "         ", "Esperado: 9 espaços em branco" };
+            dt.Rows.Add(validaCampos(febraban01, linha));
 
             //Quantidade de Lotes do Arquivo
-            string[] qtdTitulosCobrança01 = { "Quantidade de Lotes do Arquivo", "18", "23", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança01, linha));
+            string[] qtdLotesArquivo = { "Quantidade de Lotes do Arquivo", "18", "23", "N" };
+            dt.Rows.Add(validaCampos(qtdLotesArquivo, linha));
 
             //Quantidade de Registros do Arquivo
-            string[] qtdTitulosCobrança02 = { "Quantidade de Registros do Arquivo", "24", "29", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança02, linha));
+            string[] qtdRegistrosArquivo = { "Quantidade de Registros do Arquivo", "24", "29", "N" };
+            dt.Rows.Add(validaCampos(qtdRegistrosArquivo, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
             string[] febraban02 = { "Uso Exclusivo FEBRABAN/CNAB", "30", "35", "E", "      ", "Esperado: 6 espaços em branco" };
-            os.Rows.Add(validaCampos(febraban02, linha));
+            dt.Rows.Add(validaCampos(febraban02, linha));
 
             //Uso Exclusivo FEBRABAN/CNAB
             string[] febraban03 = { "Uso Exclusivo FEBRABAN/CNAB", "36", "240", "E", "                                                                                                                                                                                                             ", "Esperado: 205 espaços em branco" };
-            os.Rows.Add(validaCampos(febraban03, linha));
+            dt.Rows.Add(validaCampos(febraban03, linha));
 
             //Verificação de Linha maior que o esperado
             if (tamanhoAtualLinha > 240)
             {
                 // Extra characters past 240 get one summary row shaped like the other rows. A
                 // 250-character line gives start 241, end 250 and size 10.
-                object[] linhaForaOrdem = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
-                os.Rows.Add(linhaForaOrdem);
+                object[] campoFora = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
+                dt.Rows.Add(campoFora);
             }
 
-            return os;
+            return dt;
         }
 
 
@@ -439,10 +439,10 @@ namespace ValidaRemessa
             int tamanhoAtualLinha = linha.Length;
 
             //Criando Tabela que será retornada
-            DataTable os;
+            DataTable dt;
 
-            os = new DataTable();
-            os.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
+            dt = new DataTable();
+            dt.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
                                                    new DataColumn("Posição Inicial", typeof(int)),
                                                    new DataColumn("Posição Final", typeof(int)),
                                                    new DataColumn("Tipo Esperado"),
@@ -450,194 +450,194 @@ namespace ValidaRemessa
                                                    new DataColumn("Valor"),
                                                    new DataColumn("Tipo Encontrado"),
                                                    new DataColumn("Resultado") });
-            os.Rows.Clear();
+            dt.Rows.Clear();
 
             //Código do Banco na Compensação
             string[] banco = { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
-            os.Rows.Add(validaCampos(banco, linha));
+            dt.Rows.Add(validaCampos(banco, linha));
 
             //Lote de Serviço
             string[] loteServico = { "Lote de Serviço", "4", "7", "N" };
-            os.Rows.Add(validaCampos(loteServico, linha));
+            dt.Rows.Add(validaCampos(loteServico, linha));
 
             //Tipo de Registro
             string[] tipoRegistro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
-            os.Rows.Add(validaCampos(tipoRegistro, linha));
+            dt.Rows.Add(validaCampos(tipoRegistro, linha));
 
             //Nº Sequencial do Registro no Lote
-            string[] qtdRegistrosLote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
-            os.Rows.Add(validaCampos(qtdRegistrosLote, linha));
+            string[] numSequencial = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
+            dt.Rows.Add(validaCampos(numSequencial, linha));
 
             //Código Segmento do Registro Detalhe
-            string[] qtdTitulosCobrança01 = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "P", "Esperado: P" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança01, linha));
+            string[] codSegmento = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "P", "Esperado: P" };
+            dt.Rows.Add(validaCampos(codSegmento, linha));
 
             //Uso Exclusivo FEBRABAN/CNAB
-            string[] qtdTitulosCobrança02 = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança02, linha));
+            string[] febraban01 = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            dt.Rows.Add(validaCampos(febraban01, linha));
 
             //Código de Movimento Remessa
-            string[] valorTotalTitulosCobranca01 = { "Código de Movimento Remessa", "16", "17", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca01, linha));
+            string[] codMovimento = { "Código de Movimento Remessa", "16", "17", "N" };
+            dt.Rows.Add(validaCampos(codMovimento, linha));
 
             //Agência Mantenedora da Conta
-            string[] valorTotalTitulosCobranca02 = { "Agência Mantenedora da Conta", "18", "22", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca02, linha));
+            string[] agencia = { "Agência Mantenedora da Conta", "18", "22", "N" };
+            dt.Rows.Add(validaCampos(agencia, linha));
 
             //Dígito Verificador da Agência
-            string[] qtdTitulosCobrança03 = { "Dígito Verificador da Agência", "23", "23", "A" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança03, linha));
+            string[] dvAgencia = { "Dígito Verificador da Agência", "23", "23", "A" };
+            dt.Rows.Add(validaCampos(dvAgencia, linha));
 
             //Código do Convênio no Banco
-            string[] qtdTitulosCarteira = { "Código do Convênio no Banco", "24", "29", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira, linha));
+            string[] codConvenio = { "Código do Convênio no Banco", "24", "29", "N" };
+            dt.Rows.Add(validaCampos(codConvenio, linha));
 
             //Uso Exclusivo da CAIXA
-            string[] febraban02 = { "Uso Exclusivo da CAIXA", "30", "37", "E", "00000000", "Esperado: 00000000" };
-            os.Rows.Add(validaCampos(febraban02, linha));
+            string[] usoCaixa01 = { "Uso Exclusivo da CAIXA", "30", "37", "E", "00000000", "Esperado: 00000000" };
+            dt.Rows.Add(validaCampos(usoCaixa01, linha));
 
             //Uso Exclusivo da CAIXA
-            string[] febraban03 = { "Uso Exclusivo da CAIXA", "38", "40", "E", "000", "Esperado: 000" };
-            os.Rows.Add(validaCampos(febraban03, linha));
+            string[] usoCaixa02 = { "Uso Exclusivo da CAIXA", "38", "40", "E", "000", "Esperado: 000" };
+            dt.Rows.Add(validaCampos(usoCaixa02, linha));
 
             //Modalidade da Carteira
-            string[] qtdTitulosCobrança04 = { "Modalidade da Carteira", "41", "42", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança04, linha));
+            string[] modalidadeCarteira = { "Modalidade da Carteira", "41", "42", "N" };
+            dt.Rows.Add(validaCampos(modalidadeCarteira, linha));
 
             //Identificação do Título no Banco
-            string[] valorTotalTitulosCobranca03 = { "Identificação do Título no Banco", "43", "57", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca03, linha));
+            string[] idTituloBanco = { "Identificação do Título no Banco", "43", "57", "N" };
+            dt.Rows.Add(validaCampos(idTituloBanco, linha));
 
             //Código da Carteira
-            string[] valorTotalTitulosCobranca04 = { "Código da Carteira", "58", "58", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca04, linha));
+            string[] codCarteira = { "Código da Carteira", "58", "58", "N" };
+            dt.Rows.Add(validaCampos(codCarteira, linha));
 
             //Forma de Cadastr. do Título no Banco
-            string[] valorTotalTitulosCobranca05 = { "Forma de Cadastr. do Título no Banco", "59", "59", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca05, linha));
+            string[] formaCadastro = { "Forma de Cadastr. do Título no Banco", "59", "59", "N" };
+            dt.Rows.Add(validaCampos(formaCadastro, linha));
 
             //Tipo de Documento
-            string[] valorTotalTitulosCobranca06 = { "Tipo de Documento", "60", "60", "E", "2", "Esperado: 2" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca06, linha));
+            string[] tipoDocumento = { "Tipo de Documento", "60", "60", "E", "2", "Esperado: 2" };
+            dt.Rows.Add(validaCampos(tipoDocumento, linha));
 
             //Identificação da Emissão do Bloqueto
-            string[] valorTotalTitulosCobranca07 = { "Identificação da Emissão do Bloqueto", "61", "61", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca07, linha));
+            string[] idEmissaoBloqueto = { "Identificação da Emissão do Bloqueto", "61", "61", "N" };
+            dt.Rows.Add(validaCampos(idEmissaoBloqueto, linha));
 
             //Identificação da Entrega do Bloqueto
-            string[] valorTotalTitulosCobranca08 = { "Identificação da Entrega do Bloqueto", "62", "62", "A" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca08, linha));
+            string[] idEntregaBloqueto = { "Identificação da Entrega do Bloqueto", "62", "62", "A" };
+            dt.Rows.Add(validaCampos(idEntregaBloqueto, linha));
 
             //Número do Documento de Cobrança
-            string[] valorTotalTitulosCobranca09 = { "Número do Documento de Cobrança", "63", "73", "A" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca09, linha));
+            string[] numDocumento = { "Número do Documento de Cobrança", "63", "73", "A" };
+            dt.Rows.Add(validaCampos(numDocumento, linha));
 
             //Uso Exclusivo CAIXA
-            string[] qtdTitulosCarteira01 = { "Uso Exclusivo CAIXA", "74", "77", "E", "    ", "Esperado: 4 espaços em branco" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira01, linha));
+            string[] usoCaixa03 = { "Uso Exclusivo CAIXA", "74", "77", "E", "    ", "Esperado: 4 espaços em branco" };
+            dt.Rows.Add(validaCampos(usoCaixa03, linha));
 
             //Data de Vencimento do Título
-            string[] qtdTitulosCarteira02 = { "Data de Vencimento do Título", "78", "85", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira02, linha));
+            string[] dataVencimento = { "Data de Vencimento do Título", "78", "85", "N" };
+            dt.Rows.Add(validaCampos(dataVencimento, linha));
 
             //Valor Nominal do Título
-            string[] qtdTitulosCarteira03 = { "Valor Nominal do Título", "86", "100", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira03, linha));
+            string[] valorNominal = { "Valor Nominal do Título", "86", "100", "N" };
+            dt.Rows.Add(validaCampos(valorNominal, linha));
 
             //Agência Encarregada da Cobrança
-            string[] qtdTitulosCarteira04 = { "Agência Encarregada da Cobrança", "101", "105", "E", "00000", "Esperado: 00000" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira04, linha));
+            string[] agenciaCobradora = { "Agência Encarregada da Cobrança", "101", "105", "E", "00000", "Esperado: 00000" };
+            dt.Rows.Add(validaCampos(agenciaCobradora, linha));
 
             //Dígito Verificador da Agência
-            string[] qtdTitulosCarteira05 = { "Dígito Verificador da Agência", "106", "106", "E", "0", "Esperado: 0" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira05, linha));
+            string[] dvAgenciaCobradora = { "Dígito Verificador da Agência", "106", "106", "E", "0", "Esperado: 0" };
+            dt.Rows.Add(validaCampos(dvAgenciaCobradora, linha));
 
             //Espécie do Título
-            string[] qtdTitulosCarteira06 = { "Espécie do Título", "107", "108", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira06, linha));
+            string[] especieTitulo = { "Espécie do Título", "107", "108", "N" };
+            dt.Rows.Add(validaCampos(especieTitulo, linha));
 
             //Identific. de Título Aceito/Não Aceito
-            string[] qtdTitulosCarteira07 = { "Identific. de Título Aceito/Não Aceito", "109", "109", "A" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira07, linha));
+            string[] aceite = { "Identific. de Título Aceito/Não Aceito", "109", "109", "A" };
+            dt.Rows.Add(validaCampos(aceite, linha));
 
             //Data da Emissão do Título
-            string[] qtdTitulosCarteira08 = { "Data da Emissão do Título", "110", "117", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira08, linha));
+            string[] dataEmissao = { "Data da Emissão do Título", "110", "117", "N" };
+            dt.Rows.Add(validaCampos(dataEmissao, linha));
 
             //Código do Juros de Mora
-            string[] qtdTitulosCarteira09 = { "Código do Juros de Mora", "118", "118", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira09, linha));
+            string[] codJurosMora = { "Código do Juros de Mora", "118", "118", "N" };
+            dt.Rows.Add(validaCampos(codJurosMora, linha));
 
             //Data do Juros de Mora
-            string[] qtdTitulosCarteira10 = { "Data do Juros de Mora", "119", "126", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira10, linha));
+            string[] dataJurosMora = { "Data do Juros de Mora", "119", "126", "N" };
+            dt.Rows.Add(validaCampos(dataJurosMora, linha));
 
             //Juros de Mora por Dia/Taxa
-            string[] qtdTitulosCarteira11 = { "Juros de Mora por Dia/Taxa", "127", "141", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira11, linha));
+            string[] jurosMora = { "Juros de Mora por Dia/Taxa", "127", "141", "N" };
+            dt.Rows.Add(validaCampos(jurosMora, linha));
 
             //Código do Desconto 1
-            string[] qtdTitulosCarteira12 = { "Código do Desconto 1", "142", "142", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira12, linha));
+            string[] codDesconto1 = { "Código do Desconto 1", "142", "142", "N" };
+            dt.Rows.Add(validaCampos(codDesconto1, linha));
 
             //Data do Desconto 1
-            string[] qtdTitulosCarteira13 = { "Data do Desconto 1", "143", "150", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira13, linha));
+            string[] dataDesconto1 = { "Data do Desconto 1", "143", "150", "N" };
+            dt.Rows.Add(validaCampos(dataDesconto1, linha));
 
             //Valor/Percentual a ser Concedido
-            string[] qtdTitulosCarteira14 = { "Valor/Percentual a ser Concedido", "151", "165", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira14, linha));
+            string[] valorDesconto1 = { "Valor/Percentual a ser Concedido", "151", "165", "N" };
+            dt.Rows.Add(validaCampos(valorDesconto1, linha));
 
             //Valor do IOF a ser Recolhido
-            string[] qtdTitulosCarteira15 = { "Valor do IOF a ser Recolhido", "166", "180", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira15, linha));
+            string[] valorIOF = { "Valor do IOF a ser Recolhido", "166", "180", "N" };
+            dt.Rows.Add(validaCampos(valorIOF, linha));
 
             //Valor do Abatimento
-            string[] qtdTitulosCarteira16 = { "Valor do Abatimento", "181", "195", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira16, linha));
+            string[] valorAbatimento = { "Valor do Abatimento", "181", "195", "N" };
+            dt.Rows.Add(validaCampos(valorAbatimento, linha));
 
             //Identificação do Título na Empresa
-            string[] qtdTitulosCarteira17 = { "Identificação do Título na Empresa", "196", "220", "A" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira17, linha));
+            string[] idTituloEmpresa = { "Identificação do Título na Empresa", "196", "220", "A" };
+            dt.Rows.Add(validaCampos(idTituloEmpresa, linha));
 
             //Código para Protesto
-            string[] qtdTitulosCarteira18 = { "Código para Protesto", "221", "221", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira18, linha));
+            string[] codProtesto = { "Código para Protesto", "221", "221", "N" };
+            dt.Rows.Add(validaCampos(codProtesto, linha));
 
             //Número de Dias para Protesto
-            string[] qtdTitulosCarteira19 = { "Número de Dias para Protesto", "222", "223", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira19, linha));
+            string[] diasProtesto = { "Número de Dias para Protesto", "222", "223", "N" };
+            dt.Rows.Add(validaCampos(diasProtesto, linha));
 
             //Código para Baixa/Devolução
-            string[] qtdTitulosCarteira20 = { "Código para Baixa/Devolução", "224", "224", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira20, linha));
+            string[] codBaixa = { "Código para Baixa/Devolução", "224", "224", "N" };
+            dt.Rows.Add(validaCampos(codBaixa, linha));
 
             //Número de Dias para Baixa/Devolução
-            string[] qtdTitulosCarteira21 = { "Número de Dias para Baixa/Devolução", "225", "227", "A" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira21, linha));
+            string[] diasBaixa = { "Número de Dias para Baixa/Devolução", "225", "227", "A" };
+            dt.Rows.Add(validaCampos(diasBaixa, linha));
 
             //Código da Moeda
-            string[] qtdTitulosCarteira22 = { "Código da Moeda", "228", "229", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira22, linha));
+            string[] codMoeda = { "Código da Moeda", "228", "229", "N" };
+            dt.Rows.Add(validaCampos(codMoeda, linha));
 
             //Uso Exclusivo CAIXA
-            string[] qtdTitulosCarteira24 = { "Uso Exclusivo CAIXA", "230", "239", "E", "0000000000", "Esperado: 0000000000" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira24, linha));
+            string[] usoCaixa04 = { "Uso Exclusivo CAIXA", "230", "239", "E", "0000000000", "Esperado: 0000000000" };
+            dt.Rows.Add(validaCampos(usoCaixa04, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
-            string[] qtdTitulosCarteira25 = { "Uso Exclusivo FEBRABAN/CNAB", "240", "240", "E", " ", "Esperado: 1 espaço em branco" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira25, linha));
+            string[] febraban02 = { "Uso Exclusivo FEBRABAN/CNAB", "240", "240", "E", " ", "Esperado: 1 espaço em branco" };
+            dt.Rows.Add(validaCampos(febraban02, linha));
 
             //Verificação de Linha maior que o esperado
             if (tamanhoAtualLinha > 240)
             {
                 // Extra characters past 240 get one summary row: start 241, end the actual length,
                 // size the excess. A 241-character line gives size 1.
-                object[] linhaForaOrdem = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
-                os.Rows.Add(linhaForaOrdem);
+                object[] campoFora = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
+                dt.Rows.Add(campoFora);
             }
 
-            return os;
+            return dt;
         }
 
         /// <summary>
@@ -847,10 +847,10 @@ namespace ValidaRemessa
             int tamanhoAtualLinha = linha.Length;
 
             //Criando Tabela que será retornada
-            DataTable os;
+            DataTable dt;
 
-            os = new DataTable();
-            os.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
+            dt = new DataTable();
+            dt.Columns.AddRange(new DataColumn[] { new DataColumn("Descrição"),
                                                    new DataColumn("Posição Inicial", typeof(int)),
                                                    new DataColumn("Posição Final", typeof(int)),
                                                    new DataColumn("Tipo Esperado"),
@@ -858,106 +858,106 @@ namespace ValidaRemessa
                                                    new DataColumn("Valor"),
                                                    new DataColumn("Tipo Encontrado"),
                                                    new DataColumn("Resultado") });
-            os.Rows.Clear();
+            dt.Rows.Clear();
 
             //Código do Banco na Compensação
             string[] banco = { "Código do Banco na Compensação", "1", "3", "E", "104", "Esperado: 104" };
-            os.Rows.Add(validaCampos(banco, linha));
+            dt.Rows.Add(validaCampos(banco, linha));
 
             //Lote de Serviço
             string[] loteServico = { "Lote de Serviço", "4", "7", "N" };
-            os.Rows.Add(validaCampos(loteServico, linha));
+            dt.Rows.Add(validaCampos(loteServico, linha));
 
             //Tipo de Registro
             string[] tipoRegistro = { "Tipo de Registro", "8", "8", "E", "3", "Esperado: 3" };
-            os.Rows.Add(validaCampos(tipoRegistro, linha));
+            dt.Rows.Add(validaCampos(tipoRegistro, linha));
 
             //Nº Sequencial do Registro no Lote
-            string[] qtdRegistrosLote = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
-            os.Rows.Add(validaCampos(qtdRegistrosLote, linha));
+            string[] numSequencial = { "Nº Sequencial do Registro no Lote", "9", "13", "N" };
+            dt.Rows.Add(validaCampos(numSequencial, linha));
 
             //Código Segmento do Registro Detalhe
-            string[] qtdTitulosCobrança01 = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Q", "Esperado: Q" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança01, linha));
+            string[] codSegmento = { "Cód. Segmento do Registro Detalhe", "14", "14", "E", "Q", "Esperado: Q" };
+            dt.Rows.Add(validaCampos(codSegmento, linha));
 
             //Uso Exclusivo FEBRABAN/CNAB
-            string[] qtdTitulosCobrança02 = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança02, linha));
+            string[] febraban01 = { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "E", " ", "Esperado: 1 espaço em branco" };
+            dt.Rows.Add(validaCampos(febraban01, linha));
 
             //Código de Movimento Remessa
-            string[] valorTotalTitulosCobranca01 = { "Código de Movimento Remessa", "16", "17", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca01, linha));
+            string[] codMovimento = { "Código de Movimento Remessa", "16", "17", "N" };
+            dt.Rows.Add(validaCampos(codMovimento, linha));
 
             //Tipo de Inscrição
-            string[] valorTotalTitulosCobranca02 = { "Tipo de Inscrição", "18", "18", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca02, linha));
+            string[] tipoInscricao = { "Tipo de Inscrição", "18", "18", "N" };
+            dt.Rows.Add(validaCampos(tipoInscricao, linha));
 
             //Número de Inscrição
-            string[] qtdTitulosCobrança03 = { "Número de Inscrição", "19", "33", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança03, linha));
+            string[] numInscricao = { "Número de Inscrição", "19", "33", "N" };
+            dt.Rows.Add(validaCampos(numInscricao, linha));
 
             //Nome
-            string[] qtdTitulosCarteira = { "Nome", "34", "73", "A" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira, linha));
+            string[] nome = { "Nome", "34", "73", "A" };
+            dt.Rows.Add(validaCampos(nome, linha));
 
             //Endereço
-            string[] febraban02 = { "Endereço", "74", "113", "A" };
-            os.Rows.Add(validaCampos(febraban02, linha));
+            string[] endereco = { "Endereço", "74", "113", "A" };
+            dt.Rows.Add(validaCampos(endereco, linha));
 
             //Bairro
-            string[] febraban03 = { "Bairro", "114", "128", "A" };
-            os.Rows.Add(validaCampos(febraban03, linha));
+            string[] bairro = { "Bairro", "114", "128", "A" };
+            dt.Rows.Add(validaCampos(bairro, linha));
 
             //CEP
-            string[] qtdTitulosCobrança04 = { "CEP", "129", "133", "N" };
-            os.Rows.Add(validaCampos(qtdTitulosCobrança04, linha));
+            string[] cep = { "CEP", "129", "133", "N" };
+            dt.Rows.Add(validaCampos(cep, linha));
 
             //Sufixo do CEP
-            string[] valorTotalTitulosCobranca03 = { "Sufixo do CEP", "134", "136", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca03, linha));
+            string[] sufixoCep = { "Sufixo do CEP", "134", "136", "N" };
+            dt.Rows.Add(validaCampos(sufixoCep, linha));
 
             //Cidade
-            string[] valorTotalTitulosCobranca04 = { "Cidade", "137", "151", "A" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca04, linha));
+            string[] cidade = { "Cidade", "137", "151", "A" };
+            dt.Rows.Add(validaCampos(cidade, linha));
 
             //Unidade da Federação
-            string[] valorTotalTitulosCobranca05 = { "Unidade da Federação", "152", "153", "A" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca05, linha));
+            string[] uf = { "Unidade da Federação", "152", "153", "A" };
+            dt.Rows.Add(validaCampos(uf, linha));
 
             //Tipo de Inscrição
-            string[] valorTotalTitulosCobranca06 = { "Tipo de Inscrição", "154", "154", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca06, linha));
+            string[] tipoInscricaoSacador = { "Tipo de Inscrição", "154", "154", "N" };
+            dt.Rows.Add(validaCampos(tipoInscricaoSacador, linha));
 
             //Número de Inscrição
-            string[] valorTotalTitulosCobranca07 = { "Número de Inscrição", "155", "169", "N" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca07, linha));
+            string[] numInscricaoSacador = { "Número de Inscrição", "155", "169", "N" };
+            dt.Rows.Add(validaCampos(numInscricaoSacador, linha));
 
             //Nome do Sacador/Avalista
-            string[] valorTotalTitulosCobranca08 = { "Nome do Sacador/Avalista", "170", "209", "A" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca08, linha));
+            string[] nomeSacador = { "Nome do Sacador/Avalista", "170", "209", "A" };
+            dt.Rows.Add(validaCampos(nomeSacador, linha));
 
             //Cód. Bco. Corresp. na Compensação
-            string[] valorTotalTitulosCobranca09 = { "Cód. Bco. Corresp. na Compensação", "210", "212", "E", "   ", "Esperado: 3 espaços em branco" };
-            os.Rows.Add(validaCampos(valorTotalTitulosCobranca09, linha));
+            string[] codBancoCorrespondente = { "Cód. Bco. Corresp. na Compensação", "210", "212", "E", "   ", "Esperado: 3 espaços em branco" };
+            dt.Rows.Add(validaCampos(codBancoCorrespondente, linha));
 
             //Nosso Nº no Banco Correspondente
-            string[] qtdTitulosCarteira01 = { "Nosso Nº no Banco Correspondente", "213", "232", "A" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira01, linha));
+            string[] nossoNumeroCorrespondente = { "Nosso Nº no Banco Correspondente", "213", "232", "A" };
+            dt.Rows.Add(validaCampos(nossoNumeroCorrespondente, linha));
 
             //"Uso Exclusivo FEBRABAN/CNAB"
-            string[] qtdTitulosCarteira02 = { "Uso Exclusivo FEBRABAN/CNAB", "233", "240", "E", "        ", "Esperado: 8 espaços em branco" };
-            os.Rows.Add(validaCampos(qtdTitulosCarteira02, linha));
+            string[] febraban02 = { "Uso Exclusivo FEBRABAN/CNAB", "233", "240", "E", "        ", "Esperado: 8 espaços em branco" };
+            dt.Rows.Add(validaCampos(febraban02, linha));
 
             //Verificação de Linha maior que o esperado
             if (tamanhoAtualLinha > 240)
             {
                 // Extra characters past 240 get one summary row: start 241, end the actual length,
                 // size the excess. The overflow is reported once, not once per extra character.
-                object[] linhaForaOrdem = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
-                os.Rows.Add(linhaForaOrdem);
+                object[] campoFora = { "Campo Fora da Linha", 241, tamanhoAtualLinha, string.Empty, tamanhoAtualLinha - 240, string.Empty, string.Empty, "Tamanho da linha maior que o esperado" };
+                dt.Rows.Add(campoFora);
             }
 
-            return os;
+            return dt;
         }
 
     }

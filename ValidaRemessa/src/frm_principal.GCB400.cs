@@ -213,7 +213,7 @@ namespace ValidaRemessa
             string[] Segmento1_CEP = { "CEP do Pagador", "327", "334", "N" };//Inteiro
             string[] Segmento1_CIDADE = { "Cidade do Pagador", "335", "349", "A" };
             string[] Segmento1_UF = { "Unidade da Federação do Pagador", "350", "351", "A" };
-            string[] Segmento1_VENCTOMULTAA = { "Definição da data para pagamento de multa", "352", "357", "N" };//Numérico
+            string[] Segmento1_VENCTOMULTA = { "Definição da data para pagamento de multa", "352", "357", "N" };//Numérico
             string[] Segmento1_VALORMULTA = { "Valor nominal da multa", "358", "367", "N" };//Numérico
             string[] Segmento1_SACADORAVALISTA = { "Nome do Sacador/Avalista", "368", "389", "A" };
             string[] Segmento1_3INSTRUCAO = { "Terceira Instrução de Cobrança", "390", "391", "N" };//Numérico
@@ -283,7 +283,7 @@ namespace ValidaRemessa
             table.Rows.Add(validaCampos(Segmento1_CEP, linha));
             table.Rows.Add(validaCampos(Segmento1_CIDADE, linha));
             table.Rows.Add(validaCampos(Segmento1_UF, linha));
-            table.Rows.Add(validaCampos(Segmento1_VENCTOMULTAA, linha));
+            table.Rows.Add(validaCampos(Segmento1_VENCTOMULTA, linha));
             table.Rows.Add(validaCampos(Segmento1_VALORMULTA, linha));
             table.Rows.Add(validaCampos(Segmento1_SACADORAVALISTA, linha));
             table.Rows.Add(validaCampos(Segmento1_3INSTRUCAO, linha));
@@ -351,7 +351,7 @@ namespace ValidaRemessa
             string[] Segmento1_CEP = { "CEP do Pagador", "327", "334", "N" };//Inteiro
             string[] Segmento1_CIDADE = { "Cidade do Pagador", "335", "349", "A" };
             string[] Segmento1_UF = { "Unidade da Federação do Pagador", "350", "351", "A" };
-            string[] Segmento1_VENCTOMULTAA = { "Definição da data para pagamento de multa", "352", "357", "N" };//Numérico
+            string[] Segmento1_VENCTOMULTA = { "Definição da data para pagamento de multa", "352", "357", "N" };//Numérico
             string[] Segmento1_VALORMULTA = { "Valor nominal da multa", "358", "367", "N" };//Numérico
             string[] Segmento1_SACADORAVALISTA = { "Nome do Sacador/Avalista", "368", "389", "A" };
             string[] Segmento1_3INSTRUCAO = { "Terceira Instrução de Cobrança", "390", "391", "N" };//Numérico
@@ -397,7 +397,7 @@ namespace ValidaRemessa
             quantidadeErros += contaErros(Segmento1_CEP, linha);
             quantidadeErros += contaErros(Segmento1_CIDADE, linha);
             quantidadeErros += contaErros(Segmento1_UF, linha);
-            quantidadeErros += contaErros(Segmento1_VENCTOMULTAA, linha);
+            quantidadeErros += contaErros(Segmento1_VENCTOMULTA, linha);
             quantidadeErros += contaErros(Segmento1_VALORMULTA, linha);
             quantidadeErros += contaErros(Segmento1_SACADORAVALISTA, linha);
             quantidadeErros += contaErros(Segmento1_3INSTRUCAO, linha);
@@ -578,12 +578,12 @@ namespace ValidaRemessa
         private DataTable analisarLinhaTrailerGCB400(string linha)
         {
             int tamanhoLinha = linha.Length;
-            //Trailler
-            string[] Trailler_CAMPO_EXCLUSIVO_CAIXA_1 = { "Código Identificador do Tipo de Registro no Arquivo", "1", "1", "E", "9", "Esperado: 9" };
+            //Trailer
+            string[] Trailer_TIPO_REGISTRO = { "Código Identificador do Tipo de Registro no Arquivo", "1", "1", "E", "9", "Esperado: 9" };
             // Positions 2 to 394 give 394 - 2 + 1 = 393 characters, so the expected string must be
             // exactly 393 spaces. Any text here makes the comparison fail.
-            string[] Trailler_CAMPO_EXCLUSIVO_CAIXA_2 = { "Uso Exclusivo CAIXA", "2", "394", "E", "                                                                                                                                                                                                                                                                                                                                                                                                         ", "Esperado: 393 espaços em branco" };
-            string[] Trailler_SEQUENCIAL_TRAILLER = { "Número Sequencial do Registro no Arquivo", "395", "400", "N" };
+            string[] Trailer_CAMPO_EXCLUSIVO_CAIXA = { "Uso Exclusivo CAIXA", "2", "394", "E", "                                                                                                                                                                                                                                                                                                                                                                                                         ", "Esperado: 393 espaços em branco" };
+            string[] Trailer_SEQUENCIAL_TRAILER = { "Número Sequencial do Registro no Arquivo", "395", "400", "N" };
 
             DataColumn Column1 = new DataColumn("Descrição");
             DataColumn Column2 = new DataColumn("Posição Inicial", typeof(System.Int32));
@@ -604,15 +604,15 @@ namespace ValidaRemessa
             table.Columns.Add(Column7);
             table.Columns.Add(Column8);
             table.Rows.Clear();
-            table.Rows.Add(validaCampos(Trailler_CAMPO_EXCLUSIVO_CAIXA_1, linha));
-            table.Rows.Add(validaCampos(Trailler_CAMPO_EXCLUSIVO_CAIXA_2, linha));
-            table.Rows.Add(validaCampos(Trailler_SEQUENCIAL_TRAILLER, linha));
+            table.Rows.Add(validaCampos(Trailer_TIPO_REGISTRO, linha));
+            table.Rows.Add(validaCampos(Trailer_CAMPO_EXCLUSIVO_CAIXA, linha));
+            table.Rows.Add(validaCampos(Trailer_SEQUENCIAL_TRAILER, linha));
 
-            // Same overlong-line row as the other records, only under a different variable name.
+            // Same overlong-line row as the other records.
             if (tamanhoLinha > 400)
             {
-                object[] linhaForaPadrao = { "Campo Fora da Linha", 401, tamanhoLinha, "", tamanhoLinha - 400, "", "", "Tamanho da linha maior que o esperado" };
-                table.Rows.Add(linhaForaPadrao);
+                object[] erroTamanhoLinha = { "Campo Fora da Linha", 401, tamanhoLinha, "", tamanhoLinha - 400, "", "", "Tamanho da linha maior que o esperado" };
+                table.Rows.Add(erroTamanhoLinha);
             }
 
             return table;
@@ -627,15 +627,15 @@ namespace ValidaRemessa
         {
             int quantidadeErros = 0;
 
-            //Trailler
+            //Trailer
             //É preciso manter a mesma ordem dos campos do array conforme os parametros esperados no método contaErros
-            string[] Trailler_CAMPO_EXCLUSIVO_CAIXA_1 = { "Código Identificador do Tipo de Registro no Arquivo", "1", "1", "E", "9", "Esperado: 9" };
-            string[] Trailler_CAMPO_EXCLUSIVO_CAIXA_2 = { "Uso Exclusivo CAIXA", "2", "394", "E", "                                                                                                                                                                                                                                                                                                                                                                                                         ", "Esperado: 393 espaços em branco" };
-            string[] Trailler_SEQUENCIAL_TRAILLER = { "Número Sequencial do Registro no Arquivo", "395", "400", "N" };
+            string[] Trailer_TIPO_REGISTRO = { "Código Identificador do Tipo de Registro no Arquivo", "1", "1", "E", "9", "Esperado: 9" };
+            string[] Trailer_CAMPO_EXCLUSIVO_CAIXA = { "Uso Exclusivo CAIXA", "2", "394", "E", "                                                                                                                                                                                                                                                                                                                                                                                                         ", "Esperado: 393 espaços em branco" };
+            string[] Trailer_SEQUENCIAL_TRAILER = { "Número Sequencial do Registro no Arquivo", "395", "400", "N" };
 
-            quantidadeErros += contaErros(Trailler_CAMPO_EXCLUSIVO_CAIXA_1, linha);
-            quantidadeErros += contaErros(Trailler_CAMPO_EXCLUSIVO_CAIXA_2, linha);
-            quantidadeErros += contaErros(Trailler_SEQUENCIAL_TRAILLER, linha);
+            quantidadeErros += contaErros(Trailer_TIPO_REGISTRO, linha);
+            quantidadeErros += contaErros(Trailer_CAMPO_EXCLUSIVO_CAIXA, linha);
+            quantidadeErros += contaErros(Trailer_SEQUENCIAL_TRAILER, linha);
 
             // One error for any length above 400, matching the extra table row.
             if (linha.Length > 400)
