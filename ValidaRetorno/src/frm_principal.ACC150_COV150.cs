@@ -246,8 +246,8 @@ namespace ValidaRetorno
         {
             if (codigo == "7")
             {
-                // This relies on the lookup always returning a non-empty array. For the COV150
-                // lookup shown below, the default case guarantees that.
+                // This relies on the lookup always returning a non-empty array. For the ACC150
+                // lookup, the default case guarantees that.
                 return tipoOcorrenciaACC150(valor)[0].ToString();
             }
 

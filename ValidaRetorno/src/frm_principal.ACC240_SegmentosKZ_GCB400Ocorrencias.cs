@@ -62,7 +62,7 @@ namespace ValidaRetorno
             // Arrays not set to null here are assigned in both the type-9 branch and the else
             // branch, which satisfies C# definite assignment. If a new branch is added, it has to
             // assign every one of them or the code stops compiling.
-            string[] acBancoRecebFebAutSegmentoK = null, acConvenioSICAPSegmentoK = null, acDataVencimentoSegmentoK, acContribuinteSegmentoK, acFiller1SegmentoK, acFiller2SegmentoK, acNumeroControleSegmentoK, acFiller3SegmentoK, acDataLancametoSegmentoK, acCodigoMoedaSegmentoK, acQtdeMoedaSegmentoK, acValorLancamentoSegmentoK, acNumDocBancoSegmentoK, acFiller4SegmentoK, acDataEfetivacaoSegmentoK, acValorEfetivacaoSegmentoK, acInfComplementaresSegmentoK, acFebrabanSegmentoK, acAvisoSegmentoK, acOcorrenciasSegmentoK;
+            string[] acBancoRecebFebAutSegmentoK = null, acConvenioSICAPSegmentoK = null, acDataVencimentoSegmentoK, acContribuinteSegmentoK, acFiller1SegmentoK, acFiller2SegmentoK, acNumeroControleSegmentoK, acFiller3SegmentoK, acDataLancamentoSegmentoK, acCodigoMoedaSegmentoK, acQtdeMoedaSegmentoK, acValorLancamentoSegmentoK, acNumDocBancoSegmentoK, acFiller4SegmentoK, acDataEfetivacaoSegmentoK, acValorEfetivacaoSegmentoK, acInfComplementaresSegmentoK, acFebrabanSegmentoK, acAvisoSegmentoK, acOcorrenciasSegmentoK;
             // Stays null in the type-9 branch. That is acceptable only because the row loop below
             // never reads it when the type is 9. Any new use of it must keep the same guard.
             string[] acCodigoEmpresaSegmentoK = null;
@@ -97,7 +97,7 @@ namespace ValidaRetorno
                 acFiller3SegmentoK = new string[] { "Filler", "80", "93", "0", "0", "" };
 
                 //'Data Lançamento',94,101,0,0,''
-                acDataLancametoSegmentoK = new string[] { "Data Lançamento", "94", "101", "0", "0", "Retornado conforme recebido" };
+                acDataLancamentoSegmentoK = new string[] { "Data Lançamento", "94", "101", "0", "0", "Retornado conforme recebido" };
 
                 //'Tipo da Moeda',102,104,0,0,''
                 acCodigoMoedaSegmentoK = new string[] { "Tipo da Moeda", "102", "104", "0", "0", "Retornado conforme recebido" };
@@ -176,7 +176,7 @@ namespace ValidaRetorno
                 acFiller3SegmentoK = new string[] { "Filler", "80", "93", "0", "0", "" };
 
                 //'Data Lançamento',94,101,0,0,''
-                acDataLancametoSegmentoK = new string[] { "Data Lançamento", "94", "101", "0", "0", "Retornado conforme recebido" };
+                acDataLancamentoSegmentoK = new string[] { "Data Lançamento", "94", "101", "0", "0", "Retornado conforme recebido" };
 
                 //'Tipo da Moeda',102,104,0,0,''
                 acCodigoMoedaSegmentoK = new string[] { "Tipo da Moeda", "102", "104", "0", "0", "Retornado conforme recebido" };
@@ -248,7 +248,7 @@ namespace ValidaRetorno
             dt.Rows.Add(validaCampos(acFiller2SegmentoK, linha, "ACC240", "SegmentoK"));
             dt.Rows.Add(validaCampos(acNumeroControleSegmentoK, linha, "ACC240", "SegmentoK"));
             dt.Rows.Add(validaCampos(acFiller3SegmentoK, linha, "ACC240", "SegmentoK"));
-            dt.Rows.Add(validaCampos(acDataLancametoSegmentoK, linha, "ACC240", "SegmentoK"));
+            dt.Rows.Add(validaCampos(acDataLancamentoSegmentoK, linha, "ACC240", "SegmentoK"));
             dt.Rows.Add(validaCampos(acCodigoMoedaSegmentoK, linha, "ACC240", "SegmentoK"));
             dt.Rows.Add(validaCampos(acQtdeMoedaSegmentoK, linha, "ACC240", "SegmentoK"));
             dt.Rows.Add(validaCampos(acValorLancamentoSegmentoK, linha, "ACC240", "SegmentoK"));

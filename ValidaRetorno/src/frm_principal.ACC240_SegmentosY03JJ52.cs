@@ -7,7 +7,7 @@ namespace ValidaRetorno
 
     public partial class frm_principal : Form
     {
-        // --- ANALERA CNAB 240 SEGMENTO-HACC240 --- 
+        // --- ANALISA CNAB 240 SEGMENTO-HACC240 --- 
         private string descricaoSegmentoHACC240(string codigo, string valor)
         {
             // Returns the readable text for a coded field of this segment. The codigo argument is
@@ -125,7 +125,7 @@ namespace ValidaRetorno
             return "";
         }
 
-        // --- ANALERA CNAB 240 SEGMENTO-Y-03 --- 
+        // --- ANALISA CNAB 240 SEGMENTO-Y-03 --- 
         private DataTable analisarLinhaSegmentoY03ACC240(string linha)
         {
             // tam is not used in the rest of this method.
@@ -285,7 +285,7 @@ namespace ValidaRetorno
             return "";
         }
 
-        // --- ANALERA CNAB 240 SEGMENTO-J --- 
+        // --- ANALISA CNAB 240 SEGMENTO-J --- 
         private DataTable analisarLinhaSegmentoJACC240(string linha)
         {
             // tam is not used in the rest of this method.
@@ -428,7 +428,7 @@ namespace ValidaRetorno
             return "";
         }
 
-        // --- ANALERA CNAB 240 SEGMENTO-J-52 --- 
+        // --- ANALISA CNAB 240 SEGMENTO-J-52 --- 
         private DataTable analisarLinhaSegmentoJ52ACC240(string linha)
         {
             // tam is not used in the rest of this method.

@@ -907,7 +907,7 @@ namespace ValidaRetorno {
             this.Controls.Add(this.pnl_top);
             this.HelpButton = true;
             this.Name = "frm_principal";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_principal_FormClosing);
             this.Load += new System.EventHandler(this.frm_principal_Load);
             this.pnl_top.ResumeLayout(false);
             this.pnl_top.PerformLayout();

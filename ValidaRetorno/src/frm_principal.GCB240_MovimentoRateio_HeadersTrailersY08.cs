@@ -11,7 +11,7 @@ namespace ValidaRetorno
         /// Maps a two-character title-event code to its text. It returns a two-slot array: slot 0
         /// holds the text and slot 1 holds the int 1 for a known code or 0 for any other.
         /// </summary>
-        private object[] tipoOcorrenciaGCB44240(string codigo)
+        private object[] tipoOcorrenciaMovimentoGCB240(string codigo)
         {
             object[] o = new object[2];
 
@@ -153,11 +153,11 @@ namespace ValidaRetorno
         }
 
         /// <summary>
-        /// Same contract as tipoOcorrenciaGCB44240, but this method covers the payment-split error
+        /// Same contract as tipoOcorrenciaMovimentoGCB240, but this method covers the payment-split error
         /// codes "01" to "34". The same code value means different things in the two tables, so
         /// callers must pick the table by record type.
         /// </summary>
-        private object[] tipoOcorrenciaGCB66240(string codigo)
+        private object[] tipoOcorrenciaRateioGCB240(string codigo)
         {
             object[] o = new object[2];
 
@@ -410,7 +410,7 @@ namespace ValidaRetorno
                 case "5":
                     // A value of "0" means no registration type was given. Any other value outside
                     // 1, 2 and 9 falls through to the empty string.
-                    if (valor.Equals("0") == true)
+                    if (valor.Equals("0"))
                     {
                         return "Não informado";
                     }

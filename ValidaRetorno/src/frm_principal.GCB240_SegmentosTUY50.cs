@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-// Seção: frm_principal — análise de retornos bancários CNAB240
-
 namespace ValidaRetorno {
     public partial class frm_principal : Form {
         /// <summary>
@@ -124,8 +122,8 @@ namespace ValidaRetorno {
             string[] w4 = new string[] { "Nº Sequencial do Registro no Lote", "9", "13", "0", "0", "" };
             string[] w5 = new string[] { "Cód. Segmento do Registro Detalhe", "14", "14", "0", "0", "" };
             string[] w6 = new string[] { "Uso Exclusivo FEBRABAN/CNAB", "15", "15", "0", "0", "" };
-            // Index 4 = "7" ties this field to the "7" branch in descriptricaoSegmentoTGCB240,
-            // which describes the return movement code through tipoOcorrenciaGCB44240.
+            // Index 4 = "7" ties this field to the "7" branch in descricaoSegmentoTGCB240,
+            // which describes the return movement code through tipoOcorrenciaMovimentoGCB240.
             string[] w7 = new string[] { "Código de Movimento Retorno", "16", "17", "0", "7", "" };
             string[] w8 = new string[] { "Código Agência", "18", "22", "0", "0", "" };
             string[] w9 = new string[] { "DV Agência", "23", "23", "0", "0", "" };
@@ -205,12 +203,12 @@ namespace ValidaRetorno {
 
         /// <summary>
         /// Maps a descriptor's description code to text. Only code "7" yields a description, taken
-        /// from the first element of tipoOcorrenciaGCB44240's result. Any other code gives an empty
+        /// from the first element of tipoOcorrenciaMovimentoGCB240's result. Any other code gives an empty
         /// string.
         /// </summary>
         private string descricaoSegmentoTGCB240(string codigo, string valor) {
             if (codigo == "7") {
-                return tipoOcorrenciaGCB44240(valor)[0].ToString();
+                return tipoOcorrenciaMovimentoGCB240(valor)[0].ToString();
             }
             return "";
         }
@@ -375,11 +373,11 @@ namespace ValidaRetorno {
 
         /// <summary>
         /// Same mapping as the T segment: only code "7" is described, through
-        /// tipoOcorrenciaGCB44240. Anything else returns an empty string.
+        /// tipoOcorrenciaMovimentoGCB240. Anything else returns an empty string.
         /// </summary>
         private string descricaoSegmentoUGCB240(string codigo, string valor) {
             if (codigo == "7") {
-                return tipoOcorrenciaGCB44240(valor)[0].ToString();
+                return tipoOcorrenciaMovimentoGCB240(valor)[0].ToString();
             }
             return "";
         }

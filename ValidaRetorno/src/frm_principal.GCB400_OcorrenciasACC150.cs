@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using String = System.String;
 
 namespace ValidaRetorno
 {
@@ -41,7 +40,7 @@ namespace ValidaRetorno
             String[] b11 = { "Identificação do Título na CAIXA", "59", "73", "0", "0", "" };
             String[] b12 = { "Uso Exclusivo CAIXA", "74", "79", "0", "0", "" };
             // A description code of "13" sends the field's content to the rejection-reason lookup
-            // in descricaoHeaderGCB400S1. The lookup relies on this string matching that switch
+            // in descricaoSegmento1GCB400. The lookup relies on this string matching that switch
             // exactly.
             String[] b13 = { "Código do Motivo da Rejeição", "80", "82", "0", "13", "" };
             String[] b14 = { "Uso Exclusivo CAIXA", "83", "106", "0", "0", "" };
@@ -129,7 +128,7 @@ namespace ValidaRetorno
         /// Maps a field's description code to display text. Only "13" and "16" have lookups; any
         /// other code yields an empty string, not null.
         /// </summary>
-        private string descricaoHeaderGCB400S1(string codigo, string valor)
+        private string descricaoSegmento1GCB400(string codigo, string valor)
         {
             switch (codigo)
             {

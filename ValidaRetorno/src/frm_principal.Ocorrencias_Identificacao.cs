@@ -16,7 +16,6 @@ namespace ValidaRetorno
         /// </summary>
         private DataTable analisarLinhaRegistroXCOV150(string linha)
         {
-            int quantidadeCaracteres = linha.Length;
             DataTable dados = new DataTable();
             dados.Columns.AddRange(new DataColumn[] {
             new DataColumn("Campos"),
@@ -64,7 +63,6 @@ namespace ValidaRetorno
         /// </summary>
         private DataTable analisarLinhaRegistroZCOV150(string linha)
         {
-            int quantidadeCaracteres = linha.Length;
             DataTable dados = new DataTable();
             dados.Columns.AddRange(new DataColumn[] {
             new DataColumn("Campos"),
@@ -103,7 +101,7 @@ namespace ValidaRetorno
             limpaOcorrencias();
             txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(79, 2)) ? "" : (tipoOcorrenciaGCB400N32(linha.Substring(79, 2))[0].ToString());
             int qtErro = contaErrosGCB400(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red ;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
@@ -206,7 +204,7 @@ namespace ValidaRetorno
             limpaOcorrencias();
             txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(204, 2)) ? "" : (tipoOcorrenciaGCB240A(linha.Substring(204, 2))[0].ToString());
             int qtErro = contaErrosGCB240Y08(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
@@ -225,13 +223,13 @@ namespace ValidaRetorno
         private void verificaOcorrenciaGCB240Y50(string linha)
         {
             limpaOcorrencias();
-            txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(156, 2)) ? "" : (tipoOcorrenciaGCB66240(linha.Substring(156, 2))[0].ToString());
-            txt_ocorrencia_2.Text = String.IsNullOrEmpty(linha.Substring(158, 2)) ? "" : (tipoOcorrenciaGCB66240(linha.Substring(158, 2))[0].ToString());
-            txt_ocorrencia_3.Text = String.IsNullOrEmpty(linha.Substring(160, 2)) ? "" : (tipoOcorrenciaGCB66240(linha.Substring(160, 2))[0].ToString());
-            txt_ocorrencia_4.Text = String.IsNullOrEmpty(linha.Substring(162, 2)) ? "" : (tipoOcorrenciaGCB66240(linha.Substring(162, 2))[0].ToString());
-            txt_ocorrencia_5.Text = String.IsNullOrEmpty(linha.Substring(164, 2)) ? "" : (tipoOcorrenciaGCB66240(linha.Substring(164, 2))[0].ToString());
+            txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(156, 2)) ? "" : (tipoOcorrenciaRateioGCB240(linha.Substring(156, 2))[0].ToString());
+            txt_ocorrencia_2.Text = String.IsNullOrEmpty(linha.Substring(158, 2)) ? "" : (tipoOcorrenciaRateioGCB240(linha.Substring(158, 2))[0].ToString());
+            txt_ocorrencia_3.Text = String.IsNullOrEmpty(linha.Substring(160, 2)) ? "" : (tipoOcorrenciaRateioGCB240(linha.Substring(160, 2))[0].ToString());
+            txt_ocorrencia_4.Text = String.IsNullOrEmpty(linha.Substring(162, 2)) ? "" : (tipoOcorrenciaRateioGCB240(linha.Substring(162, 2))[0].ToString());
+            txt_ocorrencia_5.Text = String.IsNullOrEmpty(linha.Substring(164, 2)) ? "" : (tipoOcorrenciaRateioGCB240(linha.Substring(164, 2))[0].ToString());
             int qtErro = contaErrosGCB240Y50(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
@@ -240,11 +238,11 @@ namespace ValidaRetorno
         private int contaErrosGCB240Y50(string linha)
         {
             return (
-            int.Parse(tipoOcorrenciaGCB66240(linha.Substring(156, 2))[1].ToString()) +
-            int.Parse(tipoOcorrenciaGCB66240(linha.Substring(158, 2))[1].ToString()) +
-            int.Parse(tipoOcorrenciaGCB66240(linha.Substring(160, 2))[1].ToString()) +
-            int.Parse(tipoOcorrenciaGCB66240(linha.Substring(162, 2))[1].ToString()) +
-            int.Parse(tipoOcorrenciaGCB66240(linha.Substring(164, 2))[1].ToString()));
+            int.Parse(tipoOcorrenciaRateioGCB240(linha.Substring(156, 2))[1].ToString()) +
+            int.Parse(tipoOcorrenciaRateioGCB240(linha.Substring(158, 2))[1].ToString()) +
+            int.Parse(tipoOcorrenciaRateioGCB240(linha.Substring(160, 2))[1].ToString()) +
+            int.Parse(tipoOcorrenciaRateioGCB240(linha.Substring(162, 2))[1].ToString()) +
+            int.Parse(tipoOcorrenciaRateioGCB240(linha.Substring(164, 2))[1].ToString()));
         }
 
         /// <summary>
@@ -274,19 +272,19 @@ namespace ValidaRetorno
             }
             else if (linha.Substring(15, 2).Equals("06") || linha.Substring(15, 2).Equals("09") || linha.Substring(15, 2).Equals("17"))
             {
-                // titulo1 and modalidade start empty, so a code outside 02, 03 and 08 leaves the
+                // titulo and modalidade start empty, so a code outside 02, 03 and 08 leaves the
                 // payment-mode box empty.
-                string titulo1 = "";
+                string titulo = "";
                 string modalidade = "";
                 // Codes 02 to 08 are labelled as a settlement (Liquidação). Any other value,
                 // blanks included, is labelled as a write-off (Baixa).
                 if (linha.Substring(213, 2) == "02" || linha.Substring(213, 2) == "03" || linha.Substring(213, 2) == "04" || linha.Substring(213, 2) == "05" || linha.Substring(213, 2) == "06" || linha.Substring(213, 2) == "07" || linha.Substring(213, 2) == "08")
                 {
-                    titulo1 = "Liquidação: ";
+                    titulo = "Liquidação: ";
                 }
                 else
                 {
-                    titulo1 = "Baixa: ";
+                    titulo = "Baixa: ";
                 }
                 // Only codes 02, 03 and 08 carry a payment mode in the next two columns: 01 for
                 // cash, 02 for cheque, and empty for anything else.
@@ -305,21 +303,21 @@ namespace ValidaRetorno
                         modalidade = "";
                     }
                 }
-                txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(213, 2)) ? "" : (titulo1 + tipoOcorrenciaGCB240C(linha.Substring(213, 2))[0].ToString());
+                txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(213, 2)) ? "" : (titulo + tipoOcorrenciaGCB240C(linha.Substring(213, 2))[0].ToString());
                 txt_ocorrencia_2.Text = String.IsNullOrEmpty(linha.Substring(217, 2)) ? "" : ("Float: " + linha.Substring(217, 2));
                 txt_ocorrencia_3.Text = modalidade;
             }
             // The count must come after the boxes are filled, because the fallback below checks
             // whether box 1 still holds the cleared text.
             int qtErro = contaErrosGCB240T(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             // A line with errors but no code that filled box 1 shows the description of its
             // movement code there instead, so a red status never sits beside "Sem ocorrências".
             if (qtErro > 0 && txt_ocorrencia_1.Text.Equals("Sem ocorrências"))
-                txt_ocorrencia_1.Text = tipoOcorrenciaGCB44240(linha.Substring(15, 2))[0].ToString();
+                txt_ocorrencia_1.Text = tipoOcorrenciaMovimentoGCB240(linha.Substring(15, 2))[0].ToString();
         }
 
         /// <summary>
@@ -360,7 +358,7 @@ namespace ValidaRetorno
             txt_ocorrencia_5.Text = String.IsNullOrEmpty(linha.Substring(238, 2)) ? "" : (tipoOcorrenciaACC240(linha.Substring(238, 2))[0].ToString());
 
             int qtErro = contaErros240(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
@@ -384,7 +382,7 @@ namespace ValidaRetorno
             limpaOcorrencias();
             txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(67, 2)) ? "" : (tipoOcorrenciaCOV150(linha.Substring(67, 2))[0].ToString());
             int qtErro = contaErrosCOV150(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
@@ -401,7 +399,7 @@ namespace ValidaRetorno
             limpaOcorrencias();
             txt_ocorrencia_1.Text = String.IsNullOrEmpty(linha.Substring(67, 2)) ? "" : (tipoOcorrenciaACC150(linha.Substring(67, 2))[0].ToString());
             int qtErro = contaErrosACC150(linha);
-            txt_qnt_ocorrencias.Text = (qtErro).ToString();
+            txt_qnt_ocorrencias.Text = qtErro.ToString();
             txt_qnt_ocorrencias.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
             txt_status_linha.Text = qtErro == 0 ? "Sem ocorrências" : "Contém ocorrências de erro";
             txt_status_linha.ForeColor = qtErro == 0 ? Color.Black : Color.Red;
@@ -546,7 +544,7 @@ namespace ValidaRetorno
         /// </summary>
         private void nsa(string v)
         {
-            txt_nsa.Text = (v).Trim();
+            txt_nsa.Text = v.Trim();
         }
 
         /// <summary>
@@ -576,7 +574,7 @@ namespace ValidaRetorno
 
         private void nomeEmpresa(string v)
         {
-            txt_nome_empresa.Text = (v).Trim();
+            txt_nome_empresa.Text = v.Trim();
         }
 
         /// <summary>
@@ -586,25 +584,25 @@ namespace ValidaRetorno
         private void numeroContaACC240(string v)
         {
             lbl_conta.Text = "Conta: ";
-            txt_conta.Text = (v.Substring(0, 4) + "." + v.Substring(6, 3) + "." + v.Substring(9, 8) + "-" + v.Substring(17, 1));
+            txt_conta.Text = v.Substring(0, 4) + "." + v.Substring(6, 3) + "." + v.Substring(9, 8) + "-" + v.Substring(17, 1);
         }
 
         private void numeroAgenciaGCB240(string v)
         {
             lbl_conta.Text = "Agência: ";
-            txt_conta.Text = (v);
+            txt_conta.Text = v;
         }
 
         private void numeroAgencia150(string v)
         {
             lbl_conta.Text = "Agência: ";
-            txt_conta.Text = (v);
+            txt_conta.Text = v;
         }
 
         private void numeroAgenciaGCB400(string v)
         {
             lbl_conta.Text = "Agência: ";
-            txt_conta.Text = (v);
+            txt_conta.Text = v;
         }
 
         /// <summary>

@@ -6,12 +6,12 @@ namespace ValidaRetorno
 {
     public partial class frm_principal : Form
     {
-        #region [Método para tratar o retorno SIACC240]
+        #region [Método para tratar o retorno SIGCB240]
 
         /// <summary>
-        /// Método para tratar o arquivo gerado de retorno SIACC240
+        /// Método para tratar o arquivo gerado de retorno SIGCB240
         /// </summary>
-        /// <param name="v">Campo que define o retorno SIACC240</param>
+        /// <param name="v">Campo que define o retorno SIGCB240</param>
         private void tipoRetornoGCB240(String v)
         {
             // v must not be null, because Equals is called on it. The comparison is exact, so " 1"
@@ -81,11 +81,11 @@ namespace ValidaRetorno
         }
         #endregion
 
-        #region [Método para tratar o retorno SIACC400]
+        #region [Método para tratar o retorno SIGCB400]
         /// <summary>
-        /// Método para tratar o arquivo gerado de retorno SIACC400
+        /// Método para tratar o arquivo gerado de retorno SIGCB400
         /// </summary>
-        /// <param name="v">Campo que define o retorno SIACC400</param>
+        /// <param name="v">Campo que define o retorno SIGCB400</param>
         private void tipoRetornoGCB400(String v)
         {
             // v must not be null here either.
@@ -144,9 +144,9 @@ namespace ValidaRetorno
         }
 
         /// <summary>
-        /// Runs the same steps as the click handler, so pointing at the first occurrence box shows
-        /// its descriptions too. Any change to one handler must be copied to the other and to the
-        /// four other click handlers.
+        /// Runs the same steps as the click handler, but no event is wired to it: pointing at the
+        /// first occurrence box only sets the hand cursor (txt_ocorrencia_1_MouseHover). Any change
+        /// to one handler must be copied to the other and to the four other click handlers.
         /// </summary>
         private void txt_ocorrencia_1_Mouse(object sender, EventArgs e)
         {

@@ -122,7 +122,7 @@ namespace ValidaRetorno
             form.Show();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void frm_principal_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Confirmation is asked only when the user closes the window, not when the system
             // closes it.
@@ -498,7 +498,7 @@ namespace ValidaRetorno
             // Field bounds come as 1-based inclusive start and end positions, so the length is end
             // minus the 0-based start. For example, start 8 and end 8 give posicao 7 and tamanho
             // 1, a single character.
-            int tamanho = int.Parse(campo[2]) - posicao - 1 + 1;
+            int tamanho = int.Parse(campo[2]) - posicao;
             string campoTratado = "";
             string campoSubstring = linha.Substring(posicao, tamanho).Trim();
 
@@ -601,7 +601,7 @@ namespace ValidaRetorno
             {
                 if (segmento.Equals("Segmento1"))
                 {
-                    campoDesc = this.descricaoHeaderGCB400S1(campo[4], campoTratado);
+                    campoDesc = this.descricaoSegmento1GCB400(campo[4], campoTratado);
                 }
                 else
                 {
